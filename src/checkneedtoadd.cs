@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class checkneedtoadd : MonoBehaviour {
+    
+    
+	void Start () {
+	
+	}
+	
+	
+	void Update () {
+	
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class showoutgame1monster : MonoBehaviour {
+
+	void Start () {
+	}
+	
+	void Update () {
+	
+	}
+}

@@ -1,0 +1,220 @@
+using UnityEngine;
+
+ 
+
+public class sworduplv : MonoBehaviour {
+
+int LV1 =99;
+int LV2 =50;
+int LV3 =40;
+int LV4 =30;
+int LV5 =20;
+int LV6 =10;
+
+
+	void Update () 
+   {
+		
+      
+   }
+   
+   public void OpenA(){
+     NinjaMovementScript.SWA=1;
+    if(NinjaMovementScript.useA_effect == LV1)
+    { NinjaMovementScript.useA_effect=LV2;}
+    
+   if(NinjaMovementScript.useA_effect == LV2)
+    { NinjaMovementScript.useA_effect=LV3;}
+  	
+  	if(NinjaMovementScript.useA_effect == LV3)
+    { NinjaMovementScript.useA_effect=LV4;}
+    
+   if(NinjaMovementScript.useA_effect == LV4)
+    { NinjaMovementScript.useA_effect=LV5;}
+  	
+  	if(NinjaMovementScript.useA_effect == LV5)
+    { NinjaMovementScript.useA_effect=LV6;}
+  
+   if(NinjaMovementScript.SWA==1)
+   {NinjaMovementScript.useA_effect = LV1;}   
+   
+   }
+   
+    public void OpenB(){
+     NinjaMovementScript.SWB=1;
+    if(NinjaMovementScript.useB_effect == LV1)
+    { NinjaMovementScript.useB_effect=LV2;}
+    
+   if(NinjaMovementScript.useB_effect == LV2)
+    { NinjaMovementScript.useB_effect=LV3;}
+  	
+  	if(NinjaMovementScript.useB_effect == LV3)
+    { NinjaMovementScript.useB_effect=LV4;}
+    
+   if(NinjaMovementScript.useB_effect == LV4)
+    { NinjaMovementScript.useB_effect=LV5;}
+  	
+  	if(NinjaMovementScript.useB_effect == LV5)
+    { NinjaMovementScript.useB_effect=LV6;}
+  
+   if(NinjaMovementScript.SWB==1)
+   {NinjaMovementScript.useB_effect = LV1;}
+   }
+   
+    public void OpenC(){
+     NinjaMovementScript.SWC=1;
+    if(NinjaMovementScript.useC_effect == LV1)
+    { NinjaMovementScript.useC_effect=LV2;}
+    
+   if(NinjaMovementScript.useC_effect == LV2)
+    { NinjaMovementScript.useC_effect=LV3;}
+  	
+  	if(NinjaMovementScript.useC_effect == LV3)
+    { NinjaMovementScript.useC_effect=LV4;}
+    
+   if(NinjaMovementScript.useC_effect == LV4)
+    { NinjaMovementScript.useC_effect=LV5;}
+  	
+  	if(NinjaMovementScript.useC_effect == LV5)
+    { NinjaMovementScript.useC_effect=LV6;}
+  
+   if(NinjaMovementScript.SWC==1)
+   {NinjaMovementScript.useC_effect = LV1;}  
+   
+   }
+   
+    public void OpenD(){
+     NinjaMovementScript.SWD=1;
+    if(NinjaMovementScript.useD_effect == LV1)
+    { NinjaMovementScript.useD_effect=LV2;}
+    
+   if(NinjaMovementScript.useD_effect == LV2)
+    { NinjaMovementScript.useD_effect=LV3;}
+  	
+  	if(NinjaMovementScript.useD_effect == LV3)
+    { NinjaMovementScript.useD_effect=LV4;}
+    
+   if(NinjaMovementScript.useD_effect == LV4)
+    { NinjaMovementScript.useD_effect=LV5;}
+  	
+  	if(NinjaMovementScript.useD_effect == LV5)
+    { NinjaMovementScript.useD_effect=LV6;}
+  
+   if(NinjaMovementScript.SWD==1)
+   {NinjaMovementScript.useD_effect = LV1;}   
+   
+   }
+    public void OpenE(){
+     NinjaMovementScript.havepower=1;
+    if(NinjaMovementScript.useE_effect == LV1)
+    { NinjaMovementScript.useE_effect=LV2;}
+    
+   if(NinjaMovementScript.useE_effect == LV2)
+    { NinjaMovementScript.useE_effect=LV3;}
+  	
+  	if(NinjaMovementScript.useE_effect == LV3)
+    { NinjaMovementScript.useE_effect=LV4;}
+    
+   if(NinjaMovementScript.useE_effect == LV4)
+    { NinjaMovementScript.useE_effect=LV5;}
+  	
+  	if(NinjaMovementScript.useE_effect == LV5)
+    { NinjaMovementScript.useE_effect=LV6;}
+  
+   if(NinjaMovementScript.havepower==1)
+   {NinjaMovementScript.useE_effect = LV1;}   
+   }
+   
+    public void OpenF(){
+     NinjaMovementScript.SWF=1;
+    if(NinjaMovementScript.useF_effect == LV1)
+    { NinjaMovementScript.useF_effect=LV2;}
+    
+   if(NinjaMovementScript.useF_effect == LV2)
+    { NinjaMovementScript.useF_effect=LV3;}
+  	
+  	if(NinjaMovementScript.useF_effect == LV3)
+    { NinjaMovementScript.useF_effect=LV4;}
+    
+   if(NinjaMovementScript.useF_effect == LV4)
+    { NinjaMovementScript.useF_effect=LV5;}
+  	
+  	if(NinjaMovementScript.useF_effect == LV5)
+    { NinjaMovementScript.useF_effect=LV6;}
+  
+   if(NinjaMovementScript.SWF==1)
+   {NinjaMovementScript.useF_effect = LV1;}  
+   }
+   
+    public void OpenG(){
+     NinjaMovementScript.havehp=1;
+    if(NinjaMovementScript.havehpadd == 1.1f)
+    { NinjaMovementScript.havehpadd=1.2f;}
+    
+   if(NinjaMovementScript.havehpadd == 1.2f)
+    { NinjaMovementScript.havehpadd=1.4f;}
+  	
+  	if(NinjaMovementScript.havehpadd == 1.4f)
+    { NinjaMovementScript.havehpadd=1.6f;}
+    
+   if(NinjaMovementScript.havehpadd == 1.6f)
+    { NinjaMovementScript.havehpadd=1.8f;}
+  	
+  	if(NinjaMovementScript.havehpadd == 1.8f)
+    { NinjaMovementScript.havehpadd=2f;}
+  
+   if(NinjaMovementScript.havehp==1)
+   {NinjaMovementScript.havehpadd = 1.1f;}  
+   
+   }
+   
+    public void OpenH(){
+     NinjaMovementScript.addfire=1;
+    if(NinjaMovementScript.useH_effect == LV1)
+    { NinjaMovementScript.useH_effect=LV2;}
+    
+   if(NinjaMovementScript.useH_effect == LV2)
+    { NinjaMovementScript.useH_effect=LV3;}
+  	
+  	if(NinjaMovementScript.useH_effect == LV3)
+    { NinjaMovementScript.useH_effect=LV4;}
+    
+   if(NinjaMovementScript.useH_effect == LV4)
+    { NinjaMovementScript.useH_effect=LV5;}
+  	
+  	if(NinjaMovementScript.useH_effect == LV5)
+    { NinjaMovementScript.useH_effect=LV6;}
+  
+   if(NinjaMovementScript.addfire==1)
+   {NinjaMovementScript.useH_effect = LV1;}   
+   
+   }
+   
+ public void OpenI(){
+   if(attackzone.basicattackADD_I<2f)
+     {
+       attackzone.basicattackADD_I += 0.1f;
+       PlayerPrefs.SetFloat("basicattackADD_Itempsave", attackzone.basicattackADD_I);
+   	 }
+   
+   } 
+   
+    public void OpenI2(){
+   if(attackzone.basicattackADD_I2<2f)
+     {
+       attackzone.basicattackADD_I2 += 0.1f;
+       PlayerPrefs.SetFloat("basicattackADD_I2tempsave", attackzone.basicattackADD_I2);
+   	 }
+   
+   } 
+   
+     public void OpenI3(){
+   if(attackzone.basicattackADD_I3<3f)
+     {
+       attackzone.basicattackADD_I3 += 0.3f;
+       PlayerPrefs.SetFloat("basicattackADD_I3tempsave", attackzone.basicattackADD_I3);
+   	 }
+   
+   } 
+   
+}
