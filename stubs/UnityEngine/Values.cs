@@ -104,6 +104,11 @@ namespace UnityEngine
         }
     }
 
+    public static class Mathf
+    {
+        public static float Abs(float f) { return Math.Abs(f); }
+    }
+
     public static class Debug
     {
         public static void Log(object message) { Console.WriteLine(message); }
