@@ -11,7 +11,7 @@ public class collect_gem : MonoBehaviour
             
              
              wepon_clickuplv.gem+=2;			 
-			 PlayerPrefs.SetInt("savegoldandmoney", wepon_clickuplv.gem);
+			 PlayerPrefs.SetInt("gem", wepon_clickuplv.gem);
                 Destroy(this.gameObject);
              
         }   

@@ -51,7 +51,7 @@ public class herostatesave : MonoBehaviour {
         wepon_lvandpower.splv2b = PlayerPrefs.GetFloat("splv2bsave", 1.1f);
         wepon_lvandpower.splv3aa = PlayerPrefs.GetFloat("splv3aasave");
         wepon_lvandpower.splv3ab = PlayerPrefs.GetFloat("splv3absave");
-        NinjaMovementScript.havehpadd= PlayerPrefs.GetFloat("splv3basave");
+        NinjaMovementScript.havehpadd= PlayerPrefs.GetFloat("splv3basave", 1.0f);
         wepon_lvandpower.splv3bb = PlayerPrefs.GetFloat("splv3bbsave");
         wepon_lvandpower.splv4aa = PlayerPrefs.GetFloat("splv4aasave");
         wepon_lvandpower.splv4ab = PlayerPrefs.GetFloat("splv4absave");

@@ -218,7 +218,7 @@ public class wepon_system : MonoBehaviour {
             wepon_lvandpower.splv3aa = splv3aasave;
             splv3absave = PlayerPrefs.GetFloat("splv3absave");
             wepon_lvandpower.splv3ab = splv3absave;
-            splv3basave = PlayerPrefs.GetFloat("splv3basave");
+            splv3basave = PlayerPrefs.GetFloat("splv3basave", 1.0f);
             NinjaMovementScript.havehpadd = splv3basave;
             splv3bbsave = PlayerPrefs.GetFloat("splv3bbsave");
             wepon_lvandpower.splv3bb = splv3bbsave;
