@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
+using UnityEngine.UI;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -13,6 +15,9 @@ public abstract class Scene : IDisposable
         Host.Clear();
         PlayerPrefs.DeleteAll();
         UnityEngine.Random.InitState(7);
+        Make<herostatesave>("save");
+        NinjaMovementScript.Btn_Left_bool = NinjaMovementScript.Btn_Right_bool = false;
+        attackcombo.isfighting = false;
     }
 
     public void Dispose() { Host.Clear(); }
@@ -39,4 +44,92 @@ public abstract class Scene : IDisposable
     }
 
     protected static void Enter(Component target, Collider2D other) { target.SendMessage("OnTriggerEnter2D", other); }
+
+    protected static void Ground(Component ninja)
+    {
+        ninja.SendMessage("OnCollisionEnter2D", new Collision2D(new GameObject("ground"), new Vector2(0, 1)));
+    }
+
+    // The player as the fight scenes hold it: its body, movement, attacks and their hit zones, standing on the ground.
+    protected static NinjaMovementScript Player(float x = 0f)
+    {
+        GameObject go = Make("ninja", "Player");
+        go.transform.position = new Vector3(x, 0, 0);
+        go.AddComponent<Rigidbody2D>();
+        go.AddComponent<BoxCollider2D>();
+        NinjaMovementScript ninja = go.AddComponent<NinjaMovementScript>();
+        ninja.AnimatorController = Make<Animator>("ninja sprite");
+        attackcombo attacks = go.AddComponent<attackcombo>();
+        attacks.swordattack = new[] { Zone<attackzone>("sword1", "attackrange"), Zone<attackzone>("sword2", "attackrange"), Zone<attackzone>("sword3", "attackrange") };
+        attacks.jumpattackobj = Zone<jumpattack>("jump attack", "jumpattack");
+        attacks.redskill1 = Zone<redskilleffect1>("red1"); attacks.redskill2 = Zone<redskilleffect2>("red2"); attacks.redskill3 = Zone<redskilleffect3>("red3");
+        attacks.blueskill1 = Zone<blueskilleffect1>("blue1"); attacks.blueskill2 = Zone<blueskilleffect2>("blue2"); attacks.blueskill3 = Zone<blueskilleffect3>("blue3");
+        attacks.attackend = Make("attack end");
+        attacks.attackend.AddComponent<afterattackandskill>();
+        go.SetActive(true);
+        Ground(ninja);
+        Host.Run(1);
+        return ninja;
+    }
+
+    static GameObject Zone<T>(string name, string tag = "Untagged") where T : Component
+    {
+        GameObject zone = Make(name, tag);
+        zone.AddComponent<T>();
+        zone.AddComponent<startattackandskill>();
+        return zone;
+    }
+
+    // Any enemy as a scene holds it: each of its art, sound and prefab fields filled with a blank one.
+    protected static T Enemy<T>(float x, Action<T> set = null) where T : MonoBehaviour
+    {
+        GameObject go = Make(typeof(T).Name, "Enemy");
+        go.transform.position = new Vector3(x, 0, 0);
+        go.AddComponent<Rigidbody2D>();
+        go.AddComponent<CircleCollider2D>();
+        go.AddComponent<BoxCollider2D>();
+        go.AddComponent<AudioSource>();
+        T enemy = go.AddComponent<T>();
+        foreach (FieldInfo f in typeof(T).GetFields())
+        {
+            Type t = f.FieldType;
+            if (t == typeof(TextMesh)) f.SetValue(enemy, Label(f.Name));
+            else if (t == typeof(GameObject)) f.SetValue(enemy, f.Name == "MySpriteOBJ" ? Make<SpriteRenderer>("sprite").gameObject : Host.Prefab(f.Name));
+            else if (t == typeof(AudioClip[])) f.SetValue(enemy, new AudioClip[5]);
+            else if (t == typeof(AudioSource)) f.SetValue(enemy, Make<AudioSource>(f.Name));
+            else if (typeof(Component).IsAssignableFrom(t) && t != typeof(Transform)) f.SetValue(enemy, new GameObject(f.Name).AddComponent(t));
+        }
+        set?.Invoke(enemy);
+        go.SetActive(true);
+        return enemy;
+    }
+
+    // Each damage number or effect label prefab carries the script that shows it, and is named after its field.
+    static TextMesh Label(string field)
+    {
+        GameObject label = Host.Prefab(field);
+        label.AddComponent(Type.GetType(field switch
+        {
+            "MyTextMesh" => "damagetext", "MyTextMeshRed" => "damagetext_Red", "MyTextMeshBlue" => "damagetext_blue",
+            "MyTextMeshpower" => "Special_attack", _ => "Special_" + field.Substring("MyTextMesh".Length)
+        } + ", Game", true));
+        return label.AddComponent<TextMesh>();
+    }
+
+    protected static Collider2D BodyOf(Component c) { return c.GetComponent<BoxCollider2D>(); }
+
+    // A red or blue skill slider with its pool full, as the fight HUD holds it.
+    protected static T Charger<T>(NinjaMovementScript ninja) where T : MonoBehaviour
+    {
+        GameObject go = Make(typeof(T).Name);
+        T slider = go.AddComponent<T>();
+        typeof(T).GetField("mainSlider").SetValue(slider, Make<Slider>("pool"));
+        typeof(T).GetField("maniSliderA").SetValue(slider, Make<Slider>("charge"));
+        typeof(T).GetField("slideruserskill").SetValue(slider, Make<Image>("tint"));
+        typeof(T).GetField("startattck").SetValue(slider, ninja.GetComponent<attackcombo>());
+        if (slider is Slidercontrol red) red.userscipr = ninja;
+        go.SetActive(true);
+        Host.Run(1);
+        return slider;
+    }
 }

@@ -1,0 +1,158 @@
+using UnityEngine;
+using Xunit;
+
+public class EnemyTests : Scene
+{
+    [Fact]
+    public void J25_AnEnemyWakesNearTheNinjaChasesAndHurtsOnContact()
+    {
+        NinjaMovementScript ninja = Player();
+        Enemy_walk enemy = Enemy<Enemy_walk>(8);
+        Host.Run(1);
+        Assert.Equal(1000f, enemy.Enemyhealth);
+        Assert.False(enemy.AnimatorController.GetBool("Awake"));
+        Host.Run(60);
+        Assert.True(enemy.AnimatorController.GetBool("Awake"));
+        Assert.InRange(enemy.transform.position.x, 0.4f, 7f);
+
+        enemy.SendMessage("OnCollisionEnter2D", new Collision2D(ninja.gameObject, new Vector2(1, 0)));
+        Assert.InRange(ninja.playerhealth, 2000 - 60, 2000 - 10);
+        Assert.Equal(1000f, enemy.Enemyhealth);
+    }
+
+    [Fact]
+    public void J25_AStompFromAboveHurtsTheEnemyAndBouncesTheNinja()
+    {
+        NinjaMovementScript ninja = Player();
+        Enemy_walk enemy = Enemy<Enemy_walk>(30);
+        Host.Run(1);
+        enemy.SendMessage("OnCollisionEnter2D", new Collision2D(ninja.gameObject, new Vector2(0, -1)));
+        Assert.InRange(enemy.Enemyhealth, 1000 - 150, 1000 - 100);
+        Assert.Equal(2000f, ninja.playerhealth);
+        Assert.True(ninja.GetComponent<Rigidbody2D>().velocity.y > 0f);
+    }
+
+    [Fact]
+    public void J25_AHigherHeroLevelMakesTougherEnemiesAndABossHasItsOwnHealth()
+    {
+        NinjaMovementScript ninja = Player();
+        herostate.herolv = 6;
+        Assert.Equal(20000f, Enemy<Enemy_walk>(30).Enemyhealth);
+        herostate.herolv = 21;
+        Assert.Equal(160000f, Enemy<Enemy_FlyingA>(30).Enemyhealth);
+        herostate.herolv = 3;
+        Enemy_walk boss = Enemy<Enemy_walk>(30, e => { e.isthisboos = 1; e.setEnemyhp1 = 50000; });
+        Assert.Equal(50000f, boss.Enemyhealth);
+    }
+
+    [Fact]
+    public void J25_ABowmanShootsOnceTheNinjaIsInRange()
+    {
+        Player();
+        Enemy<Enemy_walk_farattack>(12);
+        Host.Run(40);
+        Assert.Null(GameObject.Find("bow(Clone)") ?? GameObject.Find("bowleft(Clone)") ?? GameObject.Find("bowskill(Clone)") ?? GameObject.Find("bowleftskill(Clone)"));
+        GameObject.FindGameObjectWithTag("Player").transform.position = new Vector3(6, 0, 0);
+        Host.Run(40);
+        Assert.NotNull(GameObject.Find("bow(Clone)") ?? GameObject.Find("bowleft(Clone)") ?? GameObject.Find("bowskill(Clone)") ?? GameObject.Find("bowleftskill(Clone)"));
+    }
+
+    [Fact]
+    public void J25_AHealerThrowsHealingAndAHurtEnemyTakesIt()
+    {
+        Player();
+        Enemy_walk_hp healer = Enemy<Enemy_walk_hp>(5);
+        Host.Run(40);
+        Assert.NotNull(GameObject.Find("hpball(Clone)") ?? GameObject.Find("hpballbig(Clone)"));
+        Enemy_walk ally = Enemy<Enemy_walk>(30);
+        Host.Run(1);
+        ally.gethit(400);
+        float hurt = ally.Enemyhealth;
+        ally.SendMessage("gethpball");
+        Assert.Equal(hurt + 1000f / 3, ally.Enemyhealth, 1);
+        ally.SendMessage("gethpballbig");
+        Host.Run(1);
+        Assert.Equal(1000f, ally.Enemyhealth);
+    }
+
+    [Fact]
+    public void J25_AFlyingEnemyWakesFromFartherAndComesAtTheNinja()
+    {
+        Player();
+        Enemy_FlyingA flyer = Enemy<Enemy_FlyingA>(14, e => e.speed = 3);
+        Host.Run(60);
+        Assert.True(flyer.transform.position.x < 13f);
+    }
+
+    [Fact]
+    public void J26_AKilledEnemyPaysExpAndGoldOnceAndIsGone()
+    {
+        NinjaMovementScript ninja = Player();
+        Enemy_walk enemy = Enemy<Enemy_walk>(30);
+        Host.Run(1);
+        NinjaMovementScript.IsGrounded = false;
+        ninja.Button_Jump_press();
+        for (int i = 0; i < 10; i++) enemy.gethit(100);
+        Host.Run(2);
+        Assert.Equal(40f, herostate.heroexp);
+        Assert.Equal(1010, wepon_clickuplv.goldandmoney);
+        Assert.Equal(1010, PlayerPrefs.GetInt("savegoldandmoney"));
+        Assert.Equal(40f, PlayerPrefs.GetFloat("heroexp"));
+        Assert.False(enemy.GetComponent<BoxCollider2D>().enabled);
+        ninja.Button_Jump_release();
+        ninja.Button_Jump_press();
+        Assert.Equal(ninja.JumpForce, ninja.GetComponent<Rigidbody2D>().velocity.y);
+        Host.Run(70);
+        Assert.True(enemy == null);
+        Assert.Equal(40f, herostate.heroexp);
+    }
+
+    [Fact]
+    public void J26_WeaponEffectsFireAtTheirOdds()
+    {
+        NinjaMovementScript ninja = Player();
+        herostate.herolv = 21;
+        Enemy_walk enemy = Enemy<Enemy_walk>(30);
+        Host.Run(1);
+        NinjaMovementScript.SWB = NinjaMovementScript.SWC = NinjaMovementScript.SWF = 1;
+        NinjaMovementScript.useB_effect = NinjaMovementScript.useC_effect = NinjaMovementScript.useF_effect = 2;
+        wepon_lvandpower.splv4aa = 1f;
+        ninja.gethurt(1500);
+        for (int i = 0; i < 12; i++) enemy.gethit(100);
+        Assert.NotNull(GameObject.Find("MyTextMeshblood(Clone)"));
+        Assert.True(ninja.playerhealth > 500f);
+        Assert.NotNull(GameObject.Find("MyTextMeshstop(Clone)"));
+        Assert.NotNull(GameObject.Find("MyTextMeshmagic(Clone)"));
+        Assert.True(Slidercontrol.hasredattack && Slidercontrol_blue.hasblueattack);
+        Assert.True(soundcontrol.letplaysound8);
+        Host.Run(1);
+        Assert.Equal("Bloodsucking", GameObject.Find("MyTextMeshblood(Clone)").GetComponent<TextMesh>().text);
+    }
+
+    [Fact]
+    public void J26_WithoutTheWeaponNoEffectFires()
+    {
+        Player();
+        herostate.herolv = 21;
+        Enemy_walk enemy = Enemy<Enemy_walk>(30);
+        Host.Run(1);
+        NinjaMovementScript.useB_effect = NinjaMovementScript.useC_effect = NinjaMovementScript.useF_effect = 2;
+        for (int i = 0; i < 12; i++) enemy.gethit(100);
+        Assert.Null(GameObject.Find("MyTextMeshblood(Clone)") ?? GameObject.Find("MyTextMeshstop(Clone)") ?? GameObject.Find("MyTextMeshmagic(Clone)"));
+    }
+
+    [Fact]
+    public void J26_TheDeathEffectKillsAtOnce()
+    {
+        Player();
+        herostate.herolv = 21;
+        Enemy_walk enemy = Enemy<Enemy_walk>(30);
+        Host.Run(1);
+        NinjaMovementScript.SWD = 1;
+        wepon_lvandpower.splv5b = 2;
+        for (int i = 0; i < 12 && GameObject.Find("MyTextMeshdead(Clone)") == null; i++) enemy.gethit(100);
+        Assert.Equal(0f, enemy.Enemyhealth);
+        Host.Run(1);
+        Assert.Equal(200f, herostate.heroexp);
+    }
+}
