@@ -104,6 +104,26 @@ public abstract class Scene : IDisposable
         return enemy;
     }
 
+    // A screen as a scene holds it: the given scripts, each on its own object, their fields pointing at one
+    // another, and every other art, text or panel field set to a blank one (panels start hidden).
+    protected static void Wire(params MonoBehaviour[] screen)
+    {
+        foreach (MonoBehaviour script in screen)
+            foreach (FieldInfo f in script.GetType().GetFields())
+            {
+                Type t = f.FieldType;
+                if (f.IsStatic || !typeof(UnityEngine.Object).IsAssignableFrom(t) || (UnityEngine.Object)f.GetValue(script) != null) continue;
+                object v = Array.Find(screen, s => t.IsInstanceOfType(s));
+                if (v == null && t == typeof(GameObject)) v = Make(f.Name);
+                else if (v == null && (t == typeof(Sprite) || t == typeof(AudioClip) || t == typeof(Texture))) v = Activator.CreateInstance(t);
+                else if (v == null && typeof(Component).IsAssignableFrom(t) && t.Assembly == typeof(GameObject).Assembly) v = new GameObject(f.Name).AddComponent(t);
+                f.SetValue(script, v);
+            }
+        foreach (MonoBehaviour script in screen) script.gameObject.SetActive(true);
+    }
+
+    protected static T Off<T>(string name = null) where T : MonoBehaviour { return Make(name ?? typeof(T).Name).AddComponent<T>(); }
+
     // Each damage number or effect label prefab carries the script that shows it, and is named after its field.
     static TextMesh Label(string field)
     {
