@@ -238,10 +238,10 @@ public class ShopTests : Scene
         Wire(Off<buy_wepon>(), Off<wepon_lvandpower>(), system);
         Assert.True(wepon_select.active2);
         Assert.True(system.bw.swordlvtwo);
+        Assert.Equal(1f, NinjaMovementScript.havehpadd);
         Make<checkwepon_b4start>("start button").b4start();
         Assert.Equal(400f * 1.5f * 1.2f, attackzone.basicattack, 2);
         Assert.Equal(attackzone.basicattack, PlayerPrefs.GetFloat("basicattack"));
-        Assert.Equal(1f, NinjaMovementScript.havehpadd);
     }
 
     [Fact]
