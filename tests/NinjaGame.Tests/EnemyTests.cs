@@ -45,16 +45,27 @@ public class EnemyTests : Scene
         Assert.Equal(50000f, boss.Enemyhealth);
     }
 
+    static GameObject Shot()
+    {
+        return GameObject.Find("bow(Clone)") ?? GameObject.Find("bowleft(Clone)") ?? GameObject.Find("bowskill(Clone)") ?? GameObject.Find("bowleftskill(Clone)");
+    }
+
     [Fact]
-    public void J25_ABowmanShootsOnceTheNinjaIsInRange()
+    public void J25_BowmenAndMagesShootOnceTheNinjaIsInRange()
     {
         Player();
         Enemy<Enemy_walk_farattack>(12);
         Host.Run(40);
-        Assert.Null(GameObject.Find("bow(Clone)") ?? GameObject.Find("bowleft(Clone)") ?? GameObject.Find("bowskill(Clone)") ?? GameObject.Find("bowleftskill(Clone)"));
+        Assert.Null(Shot());
         GameObject.FindGameObjectWithTag("Player").transform.position = new Vector3(6, 0, 0);
         Host.Run(40);
-        Assert.NotNull(GameObject.Find("bow(Clone)") ?? GameObject.Find("bowleft(Clone)") ?? GameObject.Find("bowskill(Clone)") ?? GameObject.Find("bowleftskill(Clone)"));
+        Assert.NotNull(Shot());
+
+        Host.Clear();
+        Player();
+        Enemy<Enemy_walk_magicattack1>(7);
+        Host.Run(40);
+        Assert.NotNull(Shot());
     }
 
     [Fact]
