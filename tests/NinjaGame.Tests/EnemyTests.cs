@@ -118,13 +118,20 @@ public class EnemyTests : Scene
         Assert.Equal(40f, herostate.heroexp);
     }
 
+    // An enemy at the highest hero level, which a dozen hits leave standing.
+    static Enemy_walk ToughEnemy()
+    {
+        herostate.herolv = 21;
+        Enemy_walk enemy = Enemy<Enemy_walk>(30);
+        Host.Run(1);
+        return enemy;
+    }
+
     [Fact]
     public void J26_WeaponEffectsFireAtTheirOdds()
     {
         NinjaMovementScript ninja = Player();
-        herostate.herolv = 21;
-        Enemy_walk enemy = Enemy<Enemy_walk>(30);
-        Host.Run(1);
+        Enemy_walk enemy = ToughEnemy();
         NinjaMovementScript.SWB = NinjaMovementScript.SWC = NinjaMovementScript.SWF = 1;
         NinjaMovementScript.useB_effect = NinjaMovementScript.useC_effect = NinjaMovementScript.useF_effect = 2;
         wepon_lvandpower.splv4aa = 1f;
@@ -144,9 +151,7 @@ public class EnemyTests : Scene
     public void J26_WithoutTheWeaponNoEffectFires()
     {
         Player();
-        herostate.herolv = 21;
-        Enemy_walk enemy = Enemy<Enemy_walk>(30);
-        Host.Run(1);
+        Enemy_walk enemy = ToughEnemy();
         NinjaMovementScript.useB_effect = NinjaMovementScript.useC_effect = NinjaMovementScript.useF_effect = 2;
         for (int i = 0; i < 12; i++) enemy.gethit(100);
         Assert.Null(GameObject.Find("MyTextMeshblood(Clone)") ?? GameObject.Find("MyTextMeshstop(Clone)") ?? GameObject.Find("MyTextMeshmagic(Clone)"));
@@ -156,9 +161,7 @@ public class EnemyTests : Scene
     public void J26_TheDeathEffectKillsAtOnce()
     {
         Player();
-        herostate.herolv = 21;
-        Enemy_walk enemy = Enemy<Enemy_walk>(30);
-        Host.Run(1);
+        Enemy_walk enemy = ToughEnemy();
         NinjaMovementScript.SWD = 1;
         wepon_lvandpower.splv5b = 2;
         for (int i = 0; i < 12 && GameObject.Find("MyTextMeshdead(Clone)") == null; i++) enemy.gethit(100);
