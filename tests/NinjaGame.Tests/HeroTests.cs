@@ -4,19 +4,11 @@ using Xunit;
 
 public class HeroTests : Scene
 {
-    static herostate HeroScreen()
-    {
-        herostate hero = Off<herostate>();
-        Wire(hero);
-        Host.Run(1);
-        return hero;
-    }
-
     [Fact]
     public void J5_TheHeroScreenShowsLevelRankSalaryAndStats()
     {
         herostate.heroposexp = 2500;
-        herostate hero = HeroScreen();
+        herostate hero = Screen<herostate>();
         Assert.True(hero.newlveffect.activeSelf);
         Assert.Equal(1, PlayerPrefs.GetInt("f2"));
         Assert.Same(hero.pos3, hero.posimg.sprite);
@@ -29,18 +21,18 @@ public class HeroTests : Scene
         Assert.Equal("回復力 : 0.1%/sec", hero.showhelptext.text);
 
         herostate.heroposexp = 30000;
-        hero = HeroScreen();
+        hero = Screen<herostate>();
         Assert.Equal("影", herostate.heropos);
         Assert.Equal(5000, herostate.herosal);
         Assert.Equal(1, PlayerPrefs.GetInt("f8"));
         herostate.heroposexp = 2600;
-        Assert.False(HeroScreen().newlveffect.activeSelf);
+        Assert.False(Screen<herostate>().newlveffect.activeSelf);
     }
 
     [Fact]
     public void J6_PointsGoIntoStatsAndAreSaved()
     {
-        herostate hero = HeroScreen();
+        herostate hero = Screen<herostate>();
         hero.addhp();
         hero.addhp();
         hero.addredm();
@@ -61,7 +53,7 @@ public class HeroTests : Scene
     [Fact]
     public void J6_NoPointsLeftAddsNothingAndNothingAddedTakesNothingBack()
     {
-        herostate hero = HeroScreen();
+        herostate hero = Screen<herostate>();
         hero.debluem();
         Assert.Equal(5, herostate.addpoint);
         herostate.addpoint = 0;
@@ -77,7 +69,7 @@ public class HeroTests : Scene
         howlonggetmoney clock = Make<howlonggetmoney>("clock");
         Assert.Equal("moneytime", clock.name);
         Make<howlonggetmoney>("second clock");
-        herostate hero = HeroScreen();
+        herostate hero = Screen<herostate>();
         herostate.getmonettime = 3;
         Host.Run(1);
         Assert.Equal(2, herostate.getmonettime);
@@ -109,9 +101,7 @@ public class HeroTests : Scene
     [Fact]
     public void J8_ASkillLevelIsBoughtWithGoldUpToFiveThenOnlyWithGems()
     {
-        heroskill skills = Off<heroskill>();
-        Wire(skills);
-        Host.Run(1);
+        heroskill skills = Screen<heroskill>();
         skills.usegold();
         skills.uplv();
         Assert.Equal(900, wepon_clickuplv.goldandmoney);

@@ -122,6 +122,15 @@ public abstract class Scene : IDisposable
         foreach (MonoBehaviour script in screen) script.gameObject.SetActive(true);
     }
 
+    // A screen of one script, woken and past its first frame.
+    protected static T Screen<T>() where T : MonoBehaviour
+    {
+        T script = Off<T>();
+        Wire(script);
+        Host.Run(1);
+        return script;
+    }
+
     protected static T Off<T>(string name = null) where T : MonoBehaviour { return Make(name ?? typeof(T).Name).AddComponent<T>(); }
 
     // Each damage number or effect label prefab carries the script that shows it, and is named after its field.

@@ -4,18 +4,10 @@ using Xunit;
 
 public class ShopTests : Scene
 {
-    static buyitemscript ItemShop()
-    {
-        buyitemscript shop = Off<buyitemscript>();
-        Wire(shop);
-        Host.Run(1);
-        return shop;
-    }
-
     [Fact]
     public void J9_AnItemFillsTheFirstEmptySlotAndIsPaid()
     {
-        buyitemscript shop = ItemShop();
+        buyitemscript shop = Screen<buyitemscript>();
         shop.itema2c();
         shop.clicktoc();
         shop.rm();
@@ -35,7 +27,7 @@ public class ShopTests : Scene
     [Fact]
     public void J9_AFullFirstBagWithALockedSecondOneIsRefusedAndAFullSecondBagToo()
     {
-        buyitemscript shop = ItemShop();
+        buyitemscript shop = Screen<buyitemscript>();
         shop.rs();
         shop.clictobuy();
         Assert.True(shop.shownobag.activeSelf);
@@ -51,7 +43,7 @@ public class ShopTests : Scene
     [Fact]
     public void J10_GoldAndGemsExchangeAndGemsOpenTheSecondBag()
     {
-        buyitemscript shop = ItemShop();
+        buyitemscript shop = Screen<buyitemscript>();
         shop.clickgoldchangegem();
         Assert.Equal(0, wepon_clickuplv.goldandmoney);
         Assert.Equal(6, wepon_clickuplv.gem);
@@ -75,7 +67,7 @@ public class ShopTests : Scene
     [Fact]
     public void J11_TheFreeGiftPutsABigPotionInTheBagWithoutCost()
     {
-        buyitemscript shop = ItemShop();
+        buyitemscript shop = Screen<buyitemscript>();
         shop.itema3c();
         shop.clicktoc();
         shopfree gift = Off<shopfree>();
