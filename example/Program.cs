@@ -1,5 +1,5 @@
 // The host's part, with the stand-in of the engine: the objects of a start screen and of a short
-// fight, built from the game's classes as a scene would, then frames, attack presses and hits.
+// fight, built from the game's classes as a scene would, then frames, a walk, attack presses and hits.
 using System;
 using UnityEngine;
 using UnityEngine.UI;
@@ -61,6 +61,14 @@ static class Program
         Enemy_walk enemy = MakeEnemy(new Vector3(6, 0, 0));
         Host.Run(2);
         Console.WriteLine("enemy health " + enemy.Enemyhealth.ToString("0"));
+
+        // Hold the right button until the ninja stands next to the enemy.
+        Touch_BTN_Right right = Part<Touch_BTN_Right>("right button");
+        right.OnPress_IE();
+        for (int frame = 0; frame < 120 && enemy.transform.position.x - player.transform.position.x > 1.5f; frame++) Host.Run(1);
+        right.OnRelease_IE();
+        Host.Run(1);
+        Console.WriteLine("ninja at x " + player.transform.position.x.ToString("0.0") + " | enemy at x " + enemy.transform.position.x.ToString("0.0"));
 
         // Press attack and deliver the hit of each sword zone as it shows, until the enemy falls.
         for (int press = 1; enemy != null && enemy.Enemyhealth > 0.001f && press <= 30; press++)

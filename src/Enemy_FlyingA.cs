@@ -417,7 +417,7 @@ public class Enemy_FlyingA : MonoBehaviour {
 
 	public void gethpball()
 	{
-		if (Enemyhealth<Enemyhealth) {
+		if (Enemyhealth<Enemyhealthfull) {
 			Enemyhealth+=Enemyhealth/2f;
 			Object.Instantiate(hpballeffect, Enemy.position, Enemy.rotation);
 		}
@@ -425,7 +425,7 @@ public class Enemy_FlyingA : MonoBehaviour {
 	
 	public void gethpballbig()
 	{
-		if (Enemyhealth<Enemyhealth) {
+		if (Enemyhealth<Enemyhealthfull) {
 			Enemyhealth+=Enemyhealth;
 			Object.Instantiate(hpballeffect, Enemy.position, Enemy.rotation);
 		}

@@ -355,6 +355,7 @@ public class Enemy_walk_nomove : MonoBehaviour
 				
 			}else{
 				PlayerScript.gethurt(basicattackpower+Random.Range(0,50));
+				Epower();
 			}	
 		}
 	}

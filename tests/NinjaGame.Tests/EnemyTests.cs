@@ -72,16 +72,27 @@ public class EnemyTests : Scene
     public void J25_AHealerThrowsHealingAndAHurtEnemyTakesIt()
     {
         Player();
-        Enemy_walk_hp healer = Enemy<Enemy_walk_hp>(5);
+        Enemy_walk_hp healer = Enemy<Enemy_walk_hp>(5, e =>
+        {
+            e.hpball.AddComponent<hpball_heal>();
+            e.hpballbig.AddComponent<hpball_heal>().bigball = true;
+        });
         Host.Run(40);
-        Assert.NotNull(GameObject.Find("hpball(Clone)") ?? GameObject.Find("hpballbig(Clone)"));
+        hpball_heal thrown = (GameObject.Find("hpball(Clone)") ?? GameObject.Find("hpballbig(Clone)")).GetComponent<hpball_heal>();
         Enemy_walk ally = Enemy<Enemy_walk>(30);
+        Enemy_FlyingA flyer = Enemy<Enemy_FlyingA>(40);
         Host.Run(1);
         ally.gethit(400);
-        float hurt = ally.Enemyhealth;
-        ally.SendMessage("gethpball");
+        flyer.gethit(400);
+        float hurt = ally.Enemyhealth, flyerhurt = flyer.Enemyhealth;
+        GameObject other = thrown.bigball ? healer.hpball : healer.hpballbig;
+        hpball_heal second = ((GameObject)Object.Instantiate(other, healer.transform.position, healer.transform.rotation)).GetComponent<hpball_heal>();
+        hpball_heal small = thrown.bigball ? second : thrown, big = thrown.bigball ? thrown : second;
+        Enter(small, BodyOf(ally));
+        Enter(small, BodyOf(flyer));
         Assert.Equal(hurt + 1000f / 3, ally.Enemyhealth, 1);
-        ally.SendMessage("gethpballbig");
+        Assert.True(flyer.Enemyhealth > flyerhurt);
+        Enter(big, BodyOf(ally));
         Host.Run(1);
         Assert.Equal(1000f, ally.Enemyhealth);
     }
@@ -145,6 +156,40 @@ public class EnemyTests : Scene
         Assert.True(soundcontrol.letplaysound8);
         Host.Run(1);
         Assert.Equal("Bloodsucking", GameObject.Find("MyTextMeshblood(Clone)").GetComponent<TextMesh>().text);
+
+        NinjaMovementScript.havepower = NinjaMovementScript.useE_effect = 1;
+        Enemy_walk_nomove still = Enemy<Enemy_walk_nomove>(40);
+        Host.Run(1);
+        float full = still.Enemyhealth;
+        still.SendMessage("OnCollisionEnter2D", new Collision2D(ninja.gameObject, new Vector2(1, 0)));
+        Assert.True(still.Enemyhealth < full);
+    }
+
+    [Fact]
+    public void J26_TheFireBurnsTheEnemyEachFrameFor120FramesThenGoesOut()
+    {
+        Player();
+        Enemy_walk enemy = ToughEnemy();
+        enemy.fireballeffect.AddComponent<fireball_burn>();
+        NinjaMovementScript.addfire = 1;
+        NinjaMovementScript.useH_effect = 2;
+        wepon_lvandpower.splv5a = 20f;
+        for (int i = 0; i < 12 && GameObject.Find("fireballeffect(Clone)") == null; i++) enemy.gethit(100);
+        fireball_burn fire = GameObject.Find("fireballeffect(Clone)").GetComponent<fireball_burn>();
+        Enter(fire, BodyOf(enemy));
+        Enter(fire, enemy.GetComponent<CircleCollider2D>());
+        float burning = enemy.Enemyhealth;
+        Host.Run(120);
+        Assert.Equal(burning - 120 * 20f, enemy.Enemyhealth, 1);
+        Host.Run(1);
+        Assert.True(fire == null);
+        Assert.Equal(burning - 120 * 20f, enemy.Enemyhealth, 1);
+
+        fire = ((GameObject)Object.Instantiate(enemy.fireballeffect, enemy.transform.position, enemy.transform.rotation)).GetComponent<fireball_burn>();
+        Enter(fire, BodyOf(enemy));
+        Object.Destroy(enemy.gameObject);
+        Host.Run(2);
+        Assert.True(fire == null);
     }
 
     [Fact]

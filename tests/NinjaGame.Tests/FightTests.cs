@@ -16,12 +16,17 @@ public class FightTests : Scene
     public void J19_TheNinjaRunsWhileAMoveButtonIsHeldAndJumps()
     {
         NinjaMovementScript ninja = Player();
-        NinjaMovementScript.Btn_Right_bool = true;
+        Touch_BTN_Right right = Make<Touch_BTN_Right>("right button");
+        Touch_BTN_Left left = Make<Touch_BTN_Left>("left button");
+        right.OnPress_IE();
         Host.Run(10, 0.1f);
         Assert.Equal(6f, ninja.transform.position.x, 3);
         Assert.Equal(6f, ninja.AnimatorController.GetFloat("HorizontalSpeed"));
-        NinjaMovementScript.Btn_Right_bool = false;
-        NinjaMovementScript.Btn_Left_bool = true;
+        right.OnRelease_IE();
+        left.OnPress_IE();
+        Host.Run(5, 0.1f);
+        Assert.Equal(3f, ninja.transform.position.x, 3);
+        left.OnRelease_IE();
         Host.Run(5, 0.1f);
         Assert.Equal(3f, ninja.transform.position.x, 3);
 
