@@ -141,7 +141,7 @@ public class buy_wepon : MonoBehaviour {
 		
         if(wepon_select.SWS3 == "3ba")
         {
-        if(wepon_clickuplv.switem9 >= 10 && wepon_clickuplv.switem10 >= 6 && wepon_clickuplv.switem11 >= 10 && wepon_clickuplv.switem12 >= 10)
+        if(wepon_clickuplv.switem9 >= 20 && wepon_clickuplv.switem10 >= 10 && wepon_clickuplv.switem11 >= 10 && wepon_clickuplv.switem12 >= 10)
         {
         checkbuywhat = "3ba";
         }
@@ -299,7 +299,7 @@ public class buy_wepon : MonoBehaviour {
 					wrponpicscript.showselectb();
 					if(wepon_select.SWS3 == "3bb"){
 					PlayerPrefs.SetInt("lv3bbsave",1);
-					PlayerPrefs.SetFloat("atklv3bbsave",100);
+					PlayerPrefs.SetFloat("atklv3bbsave",250);
 					PlayerPrefs.SetString("SWS3","3bb");
 					PlayerPrefs.SetFloat("basicattackADD_I2tempsave",attackzone.basicattackADD_I2);
 					
@@ -507,7 +507,7 @@ public class buy_wepon : MonoBehaviour {
 					wrponpicscript.showselectb();
 					if(wepon_select.SWS4 == "4bb"){
 					PlayerPrefs.SetInt("lv4bbsave",1);
-					PlayerPrefs.SetFloat("atklv4bbsave",100);
+					PlayerPrefs.SetFloat("atklv4bbsave",350);
 					PlayerPrefs.SetString("SWS4","4bb");
 					PlayerPrefs.SetFloat("basicattackADD_I3tempsave",attackzone.basicattackADD_I3);
 					
@@ -609,7 +609,7 @@ public class buy_wepon : MonoBehaviour {
 					wrponpicscript.buywepon.SetActive(false);
 					wrponpicscript.showselectb();
 					PlayerPrefs.SetInt("lv5bsave",1);
-					PlayerPrefs.SetFloat("atklv5bsave",100);
+					PlayerPrefs.SetFloat("atklv5bsave",450);
 					wepon_lvandpower.splv5b = 100;
 					PlayerPrefs.SetInt("splv5bsave",wepon_lvandpower.splv5b);
 					PlayerPrefs.SetString("SWS5","5b");

@@ -293,7 +293,7 @@ public class herostate : MonoBehaviour
     }
     public void dehelp()
     {
-        if (tempshowhelp != 0 && tempshowhelp >= 0)
+        if (tempshowhelp >= 0.05f)
         {
             tempshowhelp -= 0.1f;
             addpoint++;

@@ -90,8 +90,8 @@ public class wepon_system : MonoBehaviour {
 
             wepon_clickuplv.savefirstshop = PlayerPrefs.GetInt("savefirstshop", 0);
 
-            wepon_clickuplv.goldandmoney = PlayerPrefs.GetInt("savegoldandmoney");
-            wepon_clickuplv.gem = PlayerPrefs.GetInt("gem");
+            wepon_clickuplv.goldandmoney = PlayerPrefs.GetInt("savegoldandmoney", 1000);
+            wepon_clickuplv.gem = PlayerPrefs.GetInt("gem", 5);
 
             wepon_select.SWS = PlayerPrefs.GetString("SWS","1");//在此把物件存在的那个值导出来并赋值！
             wepon_select.SWS2 = PlayerPrefs.GetString("SWS2");

@@ -87,6 +87,8 @@ namespace UnityEngine
             Component c = (Component)Activator.CreateInstance(type, true);
             c.owner = this;
             components.Add(c);
+            // As in Unity, a particle system comes with its renderer.
+            if (c is ParticleSystem && GetComponent<Renderer>() == null) AddComponent<Renderer>();
             if (live) Host.Wake(c);
             return c;
         }

@@ -56,6 +56,9 @@ public class HeroTests : Scene
         herostate hero = Screen<herostate>();
         hero.debluem();
         Assert.Equal(5, herostate.addpoint);
+        for (int i = 0; i < 3; i++) hero.addhelp();
+        for (int i = 0; i < 4; i++) hero.dehelp();
+        Assert.Equal(5, herostate.addpoint);
         herostate.addpoint = 0;
         hero.addbluem();
         hero.savethedata();

@@ -353,8 +353,7 @@ public class LevelTests : Scene
         smoke.deadtime = 1;
         FTIE01_DeadTime lasting = Off<FTIE01_DeadTime>();
         ParticleSortingLayer particles = Off<ParticleSortingLayer>();
-        particles.gameObject.AddComponent<ParticleSystem>();
-        Renderer look = particles.gameObject.AddComponent<Renderer>();
+        Renderer look = particles.gameObject.AddComponent<ParticleSystem>().GetComponent<Renderer>();
         Wire(spark, smoke, lasting, particles);
         Host.Run(10, 0.1f);
         Assert.Equal(0.7071f, wheel.transform.rotation.w, 3);

@@ -165,14 +165,29 @@ public class ShopTests : Scene
         Assert.True(s.select.showwepon3.activeSelf);
         Assert.True(soundcontrol.letplaysound2);
 
+        s.select.select3ba();
+        wepon_pic.shownowclicked = "3ba";
+        wepon_clickuplv.goldandmoney = 2000;
+        wepon_clickuplv.switem9 = 10; wepon_clickuplv.switem10 = 6; wepon_clickuplv.switem11 = 10; wepon_clickuplv.switem12 = 10;
+        s.buy.buythisone();
+        Assert.False(wepon_select.active3);
+
         s.select.select3aa();
         wepon_pic.shownowclicked = "3aa";
-        wepon_clickuplv.goldandmoney = 2000;
         wepon_clickuplv.switem1 = 20; wepon_clickuplv.switem11 = 10; wepon_clickuplv.switem12 = 15;
         s.buy.buythisone();
         Assert.Equal(1, NinjaMovementScript.SWA);
         Assert.Equal(1, PlayerPrefs.GetInt("SWA"));
         Assert.True(wepon_select.active3);
+
+        s.select.select4bb();
+        wepon_pic.shownowclicked = "4bb";
+        wepon_clickuplv.goldandmoney = 3000;
+        wepon_clickuplv.switem8 = 40; wepon_clickuplv.switem11 = 5; wepon_clickuplv.switem13 = 30;
+        s.buy.buythisone();
+        Assert.True(wepon_select.active4);
+        Make<herostatesave>("save after a reload");
+        Assert.Equal(350f, wepon_lvandpower.atklv4bb);
     }
 
     [Fact]
