@@ -311,7 +311,7 @@ public class Enemy_walk_nomove : MonoBehaviour
 
 	public void gethpball()
 	{
-		if(Enemyhealth < Enemyhealth)
+		if(Enemyhealth < Enemyhealthplus)
 		{
 			Enemyhealth = Enemyhealth + Enemyhealth/2;
 			Instantiate (hpballeffect, Enemy.position, Enemy.rotation);
@@ -321,7 +321,7 @@ public class Enemy_walk_nomove : MonoBehaviour
 
 	public void gethpballbig()
 	{
-		if(Enemyhealth < Enemyhealth)
+		if(Enemyhealth < Enemyhealthplus)
 		{
 			Enemyhealth = Enemyhealth + Enemyhealth;
 			Instantiate (hpballeffect, Enemy.position, Enemy.rotation);

@@ -81,10 +81,12 @@ public class EnemyTests : Scene
         hpball_heal thrown = (GameObject.Find("hpball(Clone)") ?? GameObject.Find("hpballbig(Clone)")).GetComponent<hpball_heal>();
         Enemy_walk ally = Enemy<Enemy_walk>(30);
         Enemy_FlyingA flyer = Enemy<Enemy_FlyingA>(40);
+        Enemy_walk_nomove still = Enemy<Enemy_walk_nomove>(50);
         Host.Run(1);
         ally.gethit(400);
         flyer.gethit(400);
-        float hurt = ally.Enemyhealth, flyerhurt = flyer.Enemyhealth;
+        still.gethit(400);
+        float hurt = ally.Enemyhealth, flyerhurt = flyer.Enemyhealth, stillhurt = still.Enemyhealth;
         GameObject other = thrown.bigball ? healer.hpball : healer.hpballbig;
         hpball_heal second = ((GameObject)Object.Instantiate(other, healer.transform.position, healer.transform.rotation)).GetComponent<hpball_heal>();
         hpball_heal small = thrown.bigball ? second : thrown, big = thrown.bigball ? thrown : second;
@@ -92,6 +94,8 @@ public class EnemyTests : Scene
         Enter(small, BodyOf(flyer));
         Assert.Equal(hurt + 1000f / 3, ally.Enemyhealth, 1);
         Assert.True(flyer.Enemyhealth > flyerhurt);
+        Enter(small, BodyOf(still));
+        Assert.Equal(stillhurt * 1.5f, still.Enemyhealth, 1);
         Enter(big, BodyOf(ally));
         Host.Run(1);
         Assert.Equal(1000f, ally.Enemyhealth);
