@@ -251,8 +251,8 @@ public class Enemy_FlyingA : MonoBehaviour {
 		if (herostate.herolv >= 16 && herostate.herolv <= 20 && isthisboos==1) {
 			Enemyhealth=setEnemyhp4;
 			hpbarplus=setEnemyhpbar4;
-			thisexp=180f;
-			thisgold=50;
+			thisexp=1800f;
+			thisgold=500;
 		}
 		// Level05
 		if (herostate.herolv >= 21 && isthisboos==1) {
@@ -519,7 +519,7 @@ public class Enemy_FlyingA : MonoBehaviour {
 	
 	IEnumerator Cslow(){
 		yield return new WaitForSeconds (1.5f);
-		speed = 0f;
+		speed = 3f;
 	}
 	
 	/// <summary>
@@ -730,8 +730,8 @@ public class Enemy_FlyingA : MonoBehaviour {
 		speed=0;
 		blue3damage=blue3damage + Random.Range (0, 50);
 
-		damagetext_blue.blue2damageshownew=blue3damage;
-		damagetext_blue.blue2 = true;
+		damagetext_blue.blue3damageshownew=blue3damage;
+		damagetext_blue.blue3 = true;
 		Enemyhealth -= blue3damage;
 		Object.Instantiate (MyTextMeshBlue, Enemy.position, Enemy.rotation);
 			StartCoroutine ("settonor3");

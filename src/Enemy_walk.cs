@@ -187,8 +187,8 @@ public class Enemy_walk : MonoBehaviour {
 		{
 			Enemyhealth = setEnemyhp4;
 			hpbarplus = setEnemyhpbar4;
-			thisexp = 180;
-			thisgold = 50;
+			thisexp = 1800;
+			thisgold = 500;
 		}
 		if((herostate.herolv>= 21)&&(isthisboos==1))
 		{
@@ -652,8 +652,8 @@ public class Enemy_walk : MonoBehaviour {
 			
 			blue3damage = blue3damage + Random.Range(0,50);
 			
-			damagetext_blue.blue2damageshownew = blue3damage;
-			damagetext_blue.blue2 = true;
+			damagetext_blue.blue3damageshownew = blue3damage;
+			damagetext_blue.blue3 = true;
 
 			
 			Enemyhealth = Enemyhealth - blue3damage;
@@ -807,7 +807,7 @@ public class Enemy_walk : MonoBehaviour {
 	void CheckPlayerAttack(){
 		
 			
-		if (Vector3.Distance (transform.position,PlayerScript.transform.position) <= shotAttackDistance && EnemyAttack == false)
+		if (Vector3.Distance (transform.position,PlayerScript.transform.position) <= shotAttackDistance && EnemyAttack == false && EnemyDead == false)
 		{
 			EnemyAttack = true;
 			

@@ -190,8 +190,8 @@ public class Enemy_walk_farattack : MonoBehaviour
 		{
 			Enemyhealth = setEnemyhp4;
 			hpbarplus = setEnemyhpbar4;
-			thisexp = 180;
-			thisgold = 50;	
+			thisexp = 1800;
+			thisgold = 500;	
 		}
 		if(herostate.herolv >= 21 && isthisboos == 1)
 		{
@@ -594,8 +594,8 @@ public class Enemy_walk_farattack : MonoBehaviour
 			speed = 0; 
 			checknomove = true;
 			blue3damage = blue3damage+Random.Range(0,50);
-			damagetext_blue.blue2damageshownew=blue3damage;
-			damagetext_blue.blue2=true; 
+			damagetext_blue.blue3damageshownew=blue3damage;
+			damagetext_blue.blue3=true; 
 			Enemyhealth=Enemyhealth-blue3damage;
 			Instantiate(MyTextMeshBlue, Enemy.position, Enemy.rotation);
 			StartCoroutine(settonor3()); 
@@ -722,7 +722,7 @@ public class Enemy_walk_farattack : MonoBehaviour
 	}
 	void CheckPlayerAttack()
 	{
-		if (Vector3.Distance(transform.position, PlayerScript.transform.position) <= longAttackDistance && !EnemyAttack && Enemyhealth>0)
+		if (Vector3.Distance(transform.position, PlayerScript.transform.position) <= longAttackDistance && !EnemyAttack && Enemyhealth>0 && !EnemyDead)
 		{
 			EnemyAttack = true; 
 			skillorattack = Random.Range(0,9);

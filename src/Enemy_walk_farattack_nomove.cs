@@ -171,8 +171,8 @@ public class Enemy_walk_farattack_nomove : MonoBehaviour
 		if (herostate.herolv >= 16 && herostate.herolv <= 20&&isthisboos==1) {
 			Enemyhealth =setEnemyhp4;
 			hpbarplus = setEnemyhpbar4;
-			thisexp = 180;
-			thisgold = 50;
+			thisexp = 1800;
+			thisgold = 500;
 		}
 		if (herostate.herolv >= 21 &&isthisboos==1) {
 			Enemyhealth = setEnemyhp5;
@@ -522,8 +522,8 @@ public void redskilleffectn1(float red1damage){
 			speed=0;
 			checknomove=true;
 			blue3damage=blue3damage+UnityEngine.Random.Range(0,50);
-			damagetext_blue.blue2damageshownew=blue3damage;
-			damagetext_blue.blue2=true;
+			damagetext_blue.blue3damageshownew=blue3damage;
+			damagetext_blue.blue3=true;
 			Enemyhealth=Enemyhealth-blue3damage;
 			Instantiate (MyTextMeshBlue, Enemy.position, Enemy.rotation);
 			StartCoroutine("settonor3");
@@ -630,7 +630,7 @@ public void redskilleffectn1(float red1damage){
 	}
 	private void CheckPlayerAttack()
 	{
-		if (Vector3.Distance(transform.position, PlayerScript.transform.position) <= longAttackDistance && !EnemyAttack && Enemyhealth>0 && !checknomove)
+		if (Vector3.Distance(transform.position, PlayerScript.transform.position) <= longAttackDistance && !EnemyAttack && Enemyhealth>0 && !EnemyDead && !checknomove)
 		{
 			EnemyAttack = true;
 			skillorattack = UnityEngine.Random.Range (0, 9);

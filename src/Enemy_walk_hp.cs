@@ -149,8 +149,8 @@ thisgold = 300;
 if (herostate.herolv >= 16 && herostate.herolv <= 20 && isthisboos == 1)
 {Enemyhealth = setEnemyhp4;
 hpbarplus = setEnemyhpbar4;
-thisexp = 180;
-thisgold = 50;
+thisexp = 1800;
+thisgold = 500;
 }
 if (herostate.herolv >= 21 && isthisboos == 1)
 {Enemyhealth = setEnemyhp5;
@@ -521,8 +521,8 @@ IEnumerator Cslow() {
 		speed = 0;
 		checknomove = true;
 		blue3damage = blue3damage + Random.Range(0, 50);
-		damagetext_blue.blue2damageshownew = blue3damage;
-		damagetext_blue.blue2 = true;
+		damagetext_blue.blue3damageshownew = blue3damage;
+		damagetext_blue.blue3 = true;
 		Enemyhealth = Enemyhealth - blue3damage;
 		Instantiate(MyTextMeshBlue, Enemy.position, Enemy.rotation);
 		StartCoroutine("settonor3");
@@ -636,7 +636,7 @@ IEnumerator Cslow() {
 	}
 	void CheckPlayerAttack()
 	{
-		if (Vector3.Distance (transform.position, PlayerScript.transform.position) <= hpDistance && EnemyAttack == false && Enemyhealth > 0) 
+		if (Vector3.Distance (transform.position, PlayerScript.transform.position) <= hpDistance && EnemyAttack == false && Enemyhealth > 0 && !EnemyDead) 
 		{
             EnemyAttack = true;
 			skillorattack = Random.Range(0, 9);

@@ -195,8 +195,8 @@ public class Enemy_walk_magicattack1 : MonoBehaviour
 			{
 				Enemyhealth = setEnemyhp4;
 				hpbarplus = setEnemyhpbar4;
-				thisexp = 180f;
-				thisgold = 50;
+				thisexp = 1800f;
+				thisgold = 500;
 			}
 			if(herostate.herolv >= 21 && isthisboos == 1)
 			{
@@ -632,8 +632,8 @@ public class Enemy_walk_magicattack1 : MonoBehaviour
             	speed = 0;
             	checknomove = true;
 				blue3damage += UnityEngine.Random.Range(0, 50);
-				damagetext_blue.blue2damageshownew = blue3damage;
-				damagetext_blue.blue2 = true;
+				damagetext_blue.blue3damageshownew = blue3damage;
+				damagetext_blue.blue3 = true;
 				Enemyhealth -= blue3damage;
 				GameObject MyTextMeshBlueclone;       // Make a static copy of the text
 				MyTextMeshBlueclone = Instantiate (MyTextMeshBlue, Enemy.position, Enemy.rotation) as GameObject;        // This instantiates the text so it appears above the NPC  also can instantiate (NinjaText, tform.position, tform.rotation);								
@@ -771,7 +771,7 @@ public class Enemy_walk_magicattack1 : MonoBehaviour
 	void CheckPlayerAttack () 
 	{
         if (Vector3.Distance (transform.position, PlayerScript.transform.position) <= longAttackDistance 
-            && !EnemyAttack && Enemyhealth > 0)
+            && !EnemyAttack && Enemyhealth > 0 && !EnemyDead)
         {
             EnemyAttack = true;
 				skillorattack = UnityEngine.Random.Range(0,9);

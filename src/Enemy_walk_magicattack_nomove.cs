@@ -182,8 +182,8 @@ public class Enemy_walk_magicattack_nomove : MonoBehaviour{
 		{
 			Enemyhealth = setEnemyhp4;
 			hpbarplus = setEnemyhpbar4;
-			thisexp = 180f;
-			thisgold =50;
+			thisexp = 1800f;
+			thisgold =500;
 		}
 		
 		if(herostate.herolv>=21&&isthisboos==1)
@@ -706,8 +706,8 @@ public class Enemy_walk_magicattack_nomove : MonoBehaviour{
 			speed = 0;
 			checknomove = true;
 			blue3damage = blue3damage +Random.Range(0,50);
-			damagetext_blue.blue2damageshownew = blue3damage;
-			damagetext_blue.blue2 = true;
+			damagetext_blue.blue3damageshownew = blue3damage;
+			damagetext_blue.blue3 = true;
 			Enemyhealth = Enemyhealth-blue3damage;
 			Instantiate(MyTextMeshBlue, Enemy.position, Enemy.rotation);//跳出傷害
 			StartCoroutine("settonor3");
@@ -877,7 +877,7 @@ public class Enemy_walk_magicattack_nomove : MonoBehaviour{
 	private void CheckPlayerAttack(){
 		
 		//Enemy is in the attack state when "player is in attack range", but isn't dead
-		if(Vector3.Distance(this.transform.position, PlayerScript.transform.position) <= longAttackDistance && !EnemyAttack && Enemyhealth>0 && !checknomove){
+		if(Vector3.Distance(this.transform.position, PlayerScript.transform.position) <= longAttackDistance && !EnemyAttack && Enemyhealth>0 && !EnemyDead && !checknomove){
 			EnemyAttack = true;
 			skillorattack = Random.Range(0,9);
 			if(faceright)

@@ -185,8 +185,8 @@ public class Enemy_walk_nomove : MonoBehaviour
 		{
 			Enemyhealth = setEnemyhp4;
 			hpbarplus = setEnemyhpbar4;
-			thisexp  = 180f;
-			thisgold = 50;
+			thisexp  = 1800f;
+			thisgold = 500;
 		}
 
 		if(herostate.herolv>=21 && isthisboos == 1)
@@ -675,8 +675,8 @@ public void redskilleffectn1(float red1damage)					//give number 1 damage
 			
 			blue3damage = blue3damage + Random.Range(0,50);
 			
-			damagetext_blue.blue2damageshownew = blue3damage;
-			damagetext_blue.blue2 = true;			
+			damagetext_blue.blue3damageshownew = blue3damage;
+			damagetext_blue.blue3 = true;			
 			
 			
 			Enemyhealth = Enemyhealth - blue3damage;

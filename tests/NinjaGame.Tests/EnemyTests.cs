@@ -66,6 +66,24 @@ public class EnemyTests : Scene
         Enemy<Enemy_walk_magicattack1>(7);
         Host.Run(40);
         Assert.NotNull(Shot());
+
+        DeadThrowsNothing<Enemy_walk_farattack>();
+        DeadThrowsNothing<Enemy_walk_farattack_nomove>();
+        DeadThrowsNothing<Enemy_walk_magicattack1>();
+        DeadThrowsNothing<Enemy_walk_magicattack_nomove>();
+        DeadThrowsNothing<Enemy_walk_hp>();
+    }
+
+    // An archer, mage or healer killed with the ninja in range throws nothing more while it fades.
+    static void DeadThrowsNothing<T>() where T : MonoBehaviour
+    {
+        Host.Clear();
+        Player();
+        T enemy = Enemy<T>(3);
+        Host.Run(1);
+        typeof(T).GetField("Enemyhealth").SetValue(enemy, 0f);
+        Host.Run(50);
+        Assert.Null(Shot() ?? GameObject.Find("hpball(Clone)") ?? GameObject.Find("hpballbig(Clone)"));
     }
 
     [Fact]
@@ -131,6 +149,29 @@ public class EnemyTests : Scene
         Host.Run(70);
         Assert.True(enemy == null);
         Assert.Equal(40f, herostate.heroexp);
+
+        herostate.herolv = 18;
+        BossOfTheFourthBandPays<Enemy_walk>();
+        BossOfTheFourthBandPays<Enemy_walk_nomove>();
+        BossOfTheFourthBandPays<Enemy_walk_farattack>();
+        BossOfTheFourthBandPays<Enemy_walk_farattack_nomove>();
+        BossOfTheFourthBandPays<Enemy_walk_magicattack1>();
+        BossOfTheFourthBandPays<Enemy_walk_magicattack_nomove>();
+        BossOfTheFourthBandPays<Enemy_walk_hp>();
+        BossOfTheFourthBandPays<Enemy_FlyingA>();
+    }
+
+    // A boss of hero levels 16 to 20, killed: it pays ten times an ordinary enemy of that band.
+    static void BossOfTheFourthBandPays<T>() where T : MonoBehaviour
+    {
+        float exp = herostate.heroexp;
+        int gold = wepon_clickuplv.goldandmoney;
+        T boss = Enemy<T>(20, b => { typeof(T).GetField("isthisboos").SetValue(b, 1); typeof(T).GetField("setEnemyhp4").SetValue(b, 90000f); });
+        Host.Run(1);
+        typeof(T).GetField("Enemyhealth").SetValue(boss, 0f);
+        Host.Run(1);
+        Assert.Equal(exp + 1800f, herostate.heroexp);
+        Assert.Equal(gold + 500, wepon_clickuplv.goldandmoney);
     }
 
     // An enemy at the highest hero level, which a dozen hits leave standing.
