@@ -18,6 +18,7 @@ public class buy_wepon : MonoBehaviour {
 	}
 
 	public void buythisone(){
+	checkbuywhat = "";
 
 	if(wepon_select.active2 == false)
 	{
@@ -305,7 +306,7 @@ public class buy_wepon : MonoBehaviour {
 					
 					wrponpicscript.moneytext.text = "金幣 : " + 300;
 					wepon_clickuplv.switem8 = wepon_clickuplv.switem8 - 30;
-					wepon_clickuplv.switem12 = wepon_clickuplv.switem12 - 10;
+					wepon_clickuplv.switem12 = wepon_clickuplv.switem12 - 30;
 					savetheswdata();
 					
 					wrponpicscript.it1.text = wepon_clickuplv.switem8 + " / " + wepon_clickuplv.switem8need;

@@ -23,19 +23,19 @@ int LV6 =10;
     if(NinjaMovementScript.useA_effect == LV1)
     { NinjaMovementScript.useA_effect=LV2;}
     
-   if(NinjaMovementScript.useA_effect == LV2)
+   else if(NinjaMovementScript.useA_effect == LV2)
     { NinjaMovementScript.useA_effect=LV3;}
   	
-  	if(NinjaMovementScript.useA_effect == LV3)
+  	else if(NinjaMovementScript.useA_effect == LV3)
     { NinjaMovementScript.useA_effect=LV4;}
     
-   if(NinjaMovementScript.useA_effect == LV4)
+   else if(NinjaMovementScript.useA_effect == LV4)
     { NinjaMovementScript.useA_effect=LV5;}
   	
-  	if(NinjaMovementScript.useA_effect == LV5)
+  	else if(NinjaMovementScript.useA_effect == LV5)
     { NinjaMovementScript.useA_effect=LV6;}
   
-   if(NinjaMovementScript.SWA==1)
+   else if(NinjaMovementScript.useA_effect != LV6)
    {NinjaMovementScript.useA_effect = LV1;}   
    
    }
@@ -45,19 +45,19 @@ int LV6 =10;
     if(NinjaMovementScript.useB_effect == LV1)
     { NinjaMovementScript.useB_effect=LV2;}
     
-   if(NinjaMovementScript.useB_effect == LV2)
+   else if(NinjaMovementScript.useB_effect == LV2)
     { NinjaMovementScript.useB_effect=LV3;}
   	
-  	if(NinjaMovementScript.useB_effect == LV3)
+  	else if(NinjaMovementScript.useB_effect == LV3)
     { NinjaMovementScript.useB_effect=LV4;}
     
-   if(NinjaMovementScript.useB_effect == LV4)
+   else if(NinjaMovementScript.useB_effect == LV4)
     { NinjaMovementScript.useB_effect=LV5;}
   	
-  	if(NinjaMovementScript.useB_effect == LV5)
+  	else if(NinjaMovementScript.useB_effect == LV5)
     { NinjaMovementScript.useB_effect=LV6;}
   
-   if(NinjaMovementScript.SWB==1)
+   else if(NinjaMovementScript.useB_effect != LV6)
    {NinjaMovementScript.useB_effect = LV1;}
    }
    
@@ -66,19 +66,19 @@ int LV6 =10;
     if(NinjaMovementScript.useC_effect == LV1)
     { NinjaMovementScript.useC_effect=LV2;}
     
-   if(NinjaMovementScript.useC_effect == LV2)
+   else if(NinjaMovementScript.useC_effect == LV2)
     { NinjaMovementScript.useC_effect=LV3;}
   	
-  	if(NinjaMovementScript.useC_effect == LV3)
+  	else if(NinjaMovementScript.useC_effect == LV3)
     { NinjaMovementScript.useC_effect=LV4;}
     
-   if(NinjaMovementScript.useC_effect == LV4)
+   else if(NinjaMovementScript.useC_effect == LV4)
     { NinjaMovementScript.useC_effect=LV5;}
   	
-  	if(NinjaMovementScript.useC_effect == LV5)
+  	else if(NinjaMovementScript.useC_effect == LV5)
     { NinjaMovementScript.useC_effect=LV6;}
   
-   if(NinjaMovementScript.SWC==1)
+   else if(NinjaMovementScript.useC_effect != LV6)
    {NinjaMovementScript.useC_effect = LV1;}  
    
    }
@@ -88,19 +88,19 @@ int LV6 =10;
     if(NinjaMovementScript.useD_effect == LV1)
     { NinjaMovementScript.useD_effect=LV2;}
     
-   if(NinjaMovementScript.useD_effect == LV2)
+   else if(NinjaMovementScript.useD_effect == LV2)
     { NinjaMovementScript.useD_effect=LV3;}
   	
-  	if(NinjaMovementScript.useD_effect == LV3)
+  	else if(NinjaMovementScript.useD_effect == LV3)
     { NinjaMovementScript.useD_effect=LV4;}
     
-   if(NinjaMovementScript.useD_effect == LV4)
+   else if(NinjaMovementScript.useD_effect == LV4)
     { NinjaMovementScript.useD_effect=LV5;}
   	
-  	if(NinjaMovementScript.useD_effect == LV5)
+  	else if(NinjaMovementScript.useD_effect == LV5)
     { NinjaMovementScript.useD_effect=LV6;}
   
-   if(NinjaMovementScript.SWD==1)
+   else if(NinjaMovementScript.useD_effect != LV6)
    {NinjaMovementScript.useD_effect = LV1;}   
    
    }
@@ -109,19 +109,19 @@ int LV6 =10;
     if(NinjaMovementScript.useE_effect == LV1)
     { NinjaMovementScript.useE_effect=LV2;}
     
-   if(NinjaMovementScript.useE_effect == LV2)
+   else if(NinjaMovementScript.useE_effect == LV2)
     { NinjaMovementScript.useE_effect=LV3;}
   	
-  	if(NinjaMovementScript.useE_effect == LV3)
+  	else if(NinjaMovementScript.useE_effect == LV3)
     { NinjaMovementScript.useE_effect=LV4;}
     
-   if(NinjaMovementScript.useE_effect == LV4)
+   else if(NinjaMovementScript.useE_effect == LV4)
     { NinjaMovementScript.useE_effect=LV5;}
   	
-  	if(NinjaMovementScript.useE_effect == LV5)
+  	else if(NinjaMovementScript.useE_effect == LV5)
     { NinjaMovementScript.useE_effect=LV6;}
   
-   if(NinjaMovementScript.havepower==1)
+   else if(NinjaMovementScript.useE_effect != LV6)
    {NinjaMovementScript.useE_effect = LV1;}   
    }
    
@@ -130,19 +130,19 @@ int LV6 =10;
     if(NinjaMovementScript.useF_effect == LV1)
     { NinjaMovementScript.useF_effect=LV2;}
     
-   if(NinjaMovementScript.useF_effect == LV2)
+   else if(NinjaMovementScript.useF_effect == LV2)
     { NinjaMovementScript.useF_effect=LV3;}
   	
-  	if(NinjaMovementScript.useF_effect == LV3)
+  	else if(NinjaMovementScript.useF_effect == LV3)
     { NinjaMovementScript.useF_effect=LV4;}
     
-   if(NinjaMovementScript.useF_effect == LV4)
+   else if(NinjaMovementScript.useF_effect == LV4)
     { NinjaMovementScript.useF_effect=LV5;}
   	
-  	if(NinjaMovementScript.useF_effect == LV5)
+  	else if(NinjaMovementScript.useF_effect == LV5)
     { NinjaMovementScript.useF_effect=LV6;}
   
-   if(NinjaMovementScript.SWF==1)
+   else if(NinjaMovementScript.useF_effect != LV6)
    {NinjaMovementScript.useF_effect = LV1;}  
    }
    
@@ -151,19 +151,19 @@ int LV6 =10;
     if(NinjaMovementScript.havehpadd == 1.1f)
     { NinjaMovementScript.havehpadd=1.2f;}
     
-   if(NinjaMovementScript.havehpadd == 1.2f)
+   else if(NinjaMovementScript.havehpadd == 1.2f)
     { NinjaMovementScript.havehpadd=1.4f;}
   	
-  	if(NinjaMovementScript.havehpadd == 1.4f)
+  	else if(NinjaMovementScript.havehpadd == 1.4f)
     { NinjaMovementScript.havehpadd=1.6f;}
     
-   if(NinjaMovementScript.havehpadd == 1.6f)
+   else if(NinjaMovementScript.havehpadd == 1.6f)
     { NinjaMovementScript.havehpadd=1.8f;}
   	
-  	if(NinjaMovementScript.havehpadd == 1.8f)
+  	else if(NinjaMovementScript.havehpadd == 1.8f)
     { NinjaMovementScript.havehpadd=2f;}
   
-   if(NinjaMovementScript.havehp==1)
+   else if(NinjaMovementScript.havehpadd != 2f)
    {NinjaMovementScript.havehpadd = 1.1f;}  
    
    }
@@ -173,19 +173,19 @@ int LV6 =10;
     if(NinjaMovementScript.useH_effect == LV1)
     { NinjaMovementScript.useH_effect=LV2;}
     
-   if(NinjaMovementScript.useH_effect == LV2)
+   else if(NinjaMovementScript.useH_effect == LV2)
     { NinjaMovementScript.useH_effect=LV3;}
   	
-  	if(NinjaMovementScript.useH_effect == LV3)
+  	else if(NinjaMovementScript.useH_effect == LV3)
     { NinjaMovementScript.useH_effect=LV4;}
     
-   if(NinjaMovementScript.useH_effect == LV4)
+   else if(NinjaMovementScript.useH_effect == LV4)
     { NinjaMovementScript.useH_effect=LV5;}
   	
-  	if(NinjaMovementScript.useH_effect == LV5)
+  	else if(NinjaMovementScript.useH_effect == LV5)
     { NinjaMovementScript.useH_effect=LV6;}
   
-   if(NinjaMovementScript.addfire==1)
+   else if(NinjaMovementScript.useH_effect != LV6)
    {NinjaMovementScript.useH_effect = LV1;}   
    
    }

@@ -531,10 +531,10 @@ public class wepon_clickuplv : MonoBehaviour
                     wrponpicscript.it4.text = "";
 
                 }
+            }
                 if (loadyourlv.lv3bb <= 4) {  wrponpicscript.moneytext.text = "金幣 : " + 300; }
                 if (loadyourlv.lv3bb >= 5 && loadyourlv.lv3bb <= 10) wrponpicscript.moneytext.text = "鑽石 : " + 3;
                 if (loadyourlv.lv3bb == 10) wrponpicscript.moneytext.text = "此武器已到達極限";
-            }
         }
 
         ////==============對刀4aa===================
@@ -664,10 +664,10 @@ public class wepon_clickuplv : MonoBehaviour
                     wrponpicscript.it4.text = switem13 + " / " + switem13need;
 
                 }
+            }
                 if (loadyourlv.lv4ab <= 4) {  wrponpicscript.moneytext.text = "金幣 : " + 400; }
                 if (loadyourlv.lv4ab >= 5 && loadyourlv.lv4ab <= 10) wrponpicscript.moneytext.text = "鑽石 : " + 4;
                 if (loadyourlv.lv4ab == 10) wrponpicscript.moneytext.text = "此武器已到達極限";
-            }
         }
 
         //==============對刀4ba===================
@@ -865,10 +865,10 @@ public class wepon_clickuplv : MonoBehaviour
                     wrponpicscript.it4.text = switem14 + " / " + switem14need;
 
                 }
+            }
                 if (loadyourlv.lv5a <= 4) {  wrponpicscript.moneytext.text = "金幣 : " + 500; }
                 if (loadyourlv.lv5a >= 5 && loadyourlv.lv5a <= 10) wrponpicscript.moneytext.text = "鑽石 : " + 5;
                 if (loadyourlv.lv5a == 10) wrponpicscript.moneytext.text = "此武器已到達極限";
-            }
 
 
         }

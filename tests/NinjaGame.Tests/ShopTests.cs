@@ -157,6 +157,13 @@ public class ShopTests : Scene
 
         wepon_clickuplv.switem8 = 10;
         wepon_clickuplv.switem10 = 6;
+        wepon_clickuplv.goldandmoney = 999;
+        s.buy.buythisone();
+        wepon_clickuplv.switem8 = 9;
+        wepon_clickuplv.goldandmoney = 1000;
+        s.buy.buythisone();
+        Assert.False(wepon_select.active2);
+        wepon_clickuplv.switem8 = 10;
         s.buy.buythisone();
         Assert.True(wepon_select.active2);
         Assert.Equal(0, wepon_clickuplv.goldandmoney);
@@ -188,6 +195,20 @@ public class ShopTests : Scene
         Assert.True(wepon_select.active4);
         Make<herostatesave>("save after a reload");
         Assert.Equal(350f, wepon_lvandpower.atklv4bb);
+    }
+
+    [Fact]
+    public void J14_EachMaterialIsTakenAsMuchAsThePurchaseAsksFor()
+    {
+        WeaponScreen s = new WeaponScreen();
+        wepon_select.active2 = true;
+        s.select.select3bb();
+        wepon_pic.shownowclicked = "3bb";
+        wepon_clickuplv.goldandmoney = 2000;
+        wepon_clickuplv.switem8 = 30; wepon_clickuplv.switem12 = 30;
+        s.buy.buythisone();
+        Assert.True(wepon_select.active3);
+        Assert.Equal(0, wepon_clickuplv.switem12);
     }
 
     [Fact]
@@ -255,12 +276,22 @@ public class ShopTests : Scene
     public void J17_EffectButtonsTurnEffectsOnAndRaiseTheBoostsToTheirCap()
     {
         sworduplv buttons = Make<sworduplv>("effects");
+        NinjaMovementScript.useA_effect = 99;
+        NinjaMovementScript.havehpadd = 1f;
         buttons.OpenA();
         Assert.Equal(1, NinjaMovementScript.SWA);
-        Assert.Equal(99, NinjaMovementScript.useA_effect);
+        Assert.Equal(50, NinjaMovementScript.useA_effect);
+        buttons.OpenA();
+        Assert.Equal(40, NinjaMovementScript.useA_effect);
+        for (int i = 0; i < 4; i++) buttons.OpenA();
+        Assert.Equal(10, NinjaMovementScript.useA_effect);
         buttons.OpenG();
         Assert.Equal(1, NinjaMovementScript.havehp);
         Assert.Equal(1.1f, NinjaMovementScript.havehpadd);
+        buttons.OpenG();
+        Assert.Equal(1.2f, NinjaMovementScript.havehpadd);
+        for (int i = 0; i < 5; i++) buttons.OpenG();
+        Assert.Equal(2f, NinjaMovementScript.havehpadd);
         for (int i = 0; i < 15; i++) buttons.OpenI();
         Assert.Equal(2f, attackzone.basicattackADD_I, 3);
         Assert.Equal(attackzone.basicattackADD_I, PlayerPrefs.GetFloat("basicattackADD_Itempsave"));
