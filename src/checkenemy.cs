@@ -11,6 +11,13 @@ public class checkenemy : MonoBehaviour
     {
         InvokeRepeating("OnTriggerStay2D", 1.0f, 2.0f);
     }
+    void OnTriggerExit2D(Collider2D other)
+    {
+        if (other.gameObject.tag == "Enemy")
+        {
+            checknoenemy = 0;
+        }
+    }
     void OnTriggerStay2D(Collider2D other)
     {
         if (other.gameObject.tag == "Enemy")

@@ -12,6 +12,13 @@ public class checkenemy1 : MonoBehaviour
     {
         InvokeRepeating("OnTriggerStay2D", 1.0f, 2.0f);
     }
+    void OnTriggerExit2D(Collider2D other)
+    {
+        if (other.gameObject.tag == "Player")
+        {
+            checknoplayer = 0;
+        }
+    }
     void OnTriggerStay2D(Collider2D other)
     {
 

@@ -10,6 +10,7 @@ public class lv1showtxt : MonoBehaviour
 	void OnEnable()
     {
         showtxt = GetComponent<Text>();
+        showtxt.text = "";
 		string aInputText="嵐之村";
  
         string[] newStr = new string[aInputText.Length];

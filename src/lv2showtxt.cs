@@ -10,6 +10,7 @@ public class lv2showtxt : MonoBehaviour
 	void OnEnable()
     {
         showtxt = GetComponent<Text>();
+        showtxt.text = "";
 		string aInputText="邊城";
  
         string[] newStr = new string[aInputText.Length];

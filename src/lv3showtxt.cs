@@ -10,6 +10,7 @@ public class lv3showtxt : MonoBehaviour
 	void OnEnable()
     {
         showtxt = GetComponent<Text>();
+        showtxt.text = "";
         
 		string aInputText="76支部";
  

@@ -10,6 +10,7 @@ public class lv4showtxt : MonoBehaviour
 	void OnEnable()
     {
         showtxt = GetComponent<Text>();
+        showtxt.text = "";
         
 		string aInputText="櫻花之間";
  

@@ -312,14 +312,25 @@ public class LevelTests : Scene
         Wire(control);
         checkenemy room = Make<checkenemy>("room");
         checkenemy1 entry = Make<checkenemy1>("entry");
-        room.SendMessage("OnTriggerStay2D", Touch("Enemy"));
-        entry.SendMessage("OnTriggerStay2D", Touch("Player"));
+        Collider2D enemy = Touch("Enemy"), player = Touch("Player");
+        room.SendMessage("OnTriggerStay2D", enemy);
+        entry.SendMessage("OnTriggerStay2D", player);
         Host.Run(2);
         Assert.NotNull(GameObject.Find("barrier"));
-        room.SendMessage("OnTriggerStay2D", Touch("Player"));
+        room.SendMessage("OnTriggerStay2D", player);
         Host.Run(2);
         Assert.Null(GameObject.Find("barrier"));
         Assert.Equal(1, entry.seeeee);
+
+        control.somethingsdestroy = new GameObject("barrier");
+        room.SendMessage("OnTriggerStay2D", enemy);
+        room.SendMessage("OnTriggerExit2D", enemy);
+        entry.SendMessage("OnTriggerExit2D", player);
+        Host.Run(1);
+        Assert.NotNull(GameObject.Find("barrier"));
+        entry.SendMessage("OnTriggerStay2D", player);
+        Host.Run(1);
+        Assert.Null(GameObject.Find("barrier"));
 
         Monster_point spawner = Off<Monster_point>();
         spawner.Showmonster = Host.Prefab("monster");
