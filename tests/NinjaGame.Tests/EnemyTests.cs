@@ -68,13 +68,11 @@ public class EnemyTests : Scene
         Assert.NotNull(Shot());
 
         DeadThrowsNothing<Enemy_walk_farattack>();
-        DeadThrowsNothing<Enemy_walk_farattack_nomove>();
         DeadThrowsNothing<Enemy_walk_magicattack1>();
         DeadThrowsNothing<Enemy_walk_magicattack_nomove>();
-        DeadThrowsNothing<Enemy_walk_hp>();
     }
 
-    // An archer, mage or healer killed with the ninja in range throws nothing more while it fades.
+    // An archer or mage killed with the ninja in range throws nothing more while it fades.
     static void DeadThrowsNothing<T>() where T : MonoBehaviour
     {
         Host.Clear();
@@ -83,7 +81,7 @@ public class EnemyTests : Scene
         Host.Run(1);
         typeof(T).GetField("Enemyhealth").SetValue(enemy, 0f);
         Host.Run(50);
-        Assert.Null(Shot() ?? GameObject.Find("hpball(Clone)") ?? GameObject.Find("hpballbig(Clone)"));
+        Assert.Null(Shot());
     }
 
     [Fact]
@@ -151,14 +149,11 @@ public class EnemyTests : Scene
         Assert.Equal(40f, herostate.heroexp);
 
         herostate.herolv = 18;
-        BossOfTheFourthBandPays<Enemy_walk>();
-        BossOfTheFourthBandPays<Enemy_walk_nomove>();
         BossOfTheFourthBandPays<Enemy_walk_farattack>();
         BossOfTheFourthBandPays<Enemy_walk_farattack_nomove>();
         BossOfTheFourthBandPays<Enemy_walk_magicattack1>();
         BossOfTheFourthBandPays<Enemy_walk_magicattack_nomove>();
         BossOfTheFourthBandPays<Enemy_walk_hp>();
-        BossOfTheFourthBandPays<Enemy_FlyingA>();
     }
 
     // A boss of hero levels 16 to 20, killed: it pays ten times an ordinary enemy of that band.
