@@ -297,7 +297,7 @@ public class Enemy_walk : MonoBehaviour {
 			}
 		}
 		
-		AnimatorController.SetBool(("nomove"), checknomove);
+		AnimatorController.SetBool("nomove", checknomove);
 		AnimatorController.SetBool("Awake", EnemyAwake);
 		AnimatorController.SetBool("Dead", EnemyDead);
 		AnimatorController.SetBool("Attack", EnemyAttack);
@@ -559,7 +559,7 @@ public class Enemy_walk : MonoBehaviour {
 	
 	public void  jumpattack(float jumpattackdamage){
 		
-		AnimatorController.SetTrigger(("hurt"));
+		AnimatorController.SetTrigger("hurt");
 		
 		iTween.ShakePosition(gameObject,iTween.Hash("ignoretimescale",true,"amount",new Vector3(0.1f,0.1f,0.1f),"time",0.2f));
 		iTween.ColorTo(MySpriteOBJ,new Color(1,0,0,0.7f),0.05f); 

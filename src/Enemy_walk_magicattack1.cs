@@ -254,7 +254,7 @@ public class Enemy_walk_magicattack1 : MonoBehaviour
 				settheitem = UnityEngine.Random.Range(0, 150);
 				if(settheitem >= 0 && settheitem <= 50)
 				{
-					GameObject fireballclone = Instantiate(hasitem, Enemy.position, Enemy.rotation) as GameObject;
+					Instantiate(hasitem, Enemy.position, Enemy.rotation);
 				}
 				settheitem = 200;
 				Enemyhealth = 0.0001f;
@@ -318,7 +318,7 @@ public class Enemy_walk_magicattack1 : MonoBehaviour
 			if(Enemyhealth < Enemyhealthfull)
 			{
 			Enemyhealth +=  Enemyhealthfull / 3;
-			GameObject gethpballclone = Instantiate(hpballeffect, Enemy.position, Enemy.rotation) as GameObject;
+			Instantiate(hpballeffect, Enemy.position, Enemy.rotation);
 			}
 		}
 		public void gethpballbig()
@@ -326,7 +326,7 @@ public class Enemy_walk_magicattack1 : MonoBehaviour
 			if(Enemyhealth < Enemyhealthfull)
 			{
 			Enemyhealth += Enemyhealthfull;
-			GameObject gethpballclone = Instantiate(hpballeffect, Enemy.position, Enemy.rotation) as GameObject;
+			Instantiate(hpballeffect, Enemy.position, Enemy.rotation);
 			}
 		}
 
@@ -383,8 +383,7 @@ public class Enemy_walk_magicattack1 : MonoBehaviour
 					if(A_effect ==1)
 					{
 							getdamage *= wepon_lvandpower.splv3aa;							
-								GameObject MyTextMeshpowerclone;       // Make a static copy of the text
-								MyTextMeshpowerclone = Instantiate (MyTextMeshpower, Enemy.position, Enemy.rotation) as GameObject;        // This instantiates the text so it appears above the NPC  also can instantiate (NinjaText, tform.position, tform.rotation);								
+								Instantiate (MyTextMeshpower, Enemy.position, Enemy.rotation);
 								soundcontrol.letplaysound8 = true;
 					}
 			}
@@ -398,8 +397,7 @@ public class Enemy_walk_magicattack1 : MonoBehaviour
 					if(B_effect ==1)
 					{
 							PlayerScript.SendMessage("gethp", getdamage * wepon_lvandpower.splv4aa);
-								GameObject MyTextMeshbloodclone;       // Make a static copy of the text
-								MyTextMeshbloodclone = Instantiate (MyTextMeshblood, Enemy.position, Enemy.rotation) as GameObject;        // This instantiates the text so it appears above the NPC  also can instantiate (NinjaText, tform.position, tform.rotation);								
+								Instantiate (MyTextMeshblood, Enemy.position, Enemy.rotation);
 								soundcontrol.letplaysound8 = true;
 					}
 			}
@@ -414,8 +412,7 @@ public class Enemy_walk_magicattack1 : MonoBehaviour
 					{
 							speed = 0;
 							checknomove = true;
-								GameObject MyTextMeshstopclone;       // Make a static copy of the text
-								MyTextMeshstopclone = Instantiate (MyTextMeshstop, Enemy.position, Enemy.rotation) as GameObject;        // This instantiates the text so it appears above the NPC  also can instantiate (NinjaText, tform.position, tform.rotation);								
+								Instantiate (MyTextMeshstop, Enemy.position, Enemy.rotation);
 							StartCoroutine("Cslow");
 								soundcontrol.letplaysound8 = true;
 					}
@@ -437,8 +434,7 @@ public class Enemy_walk_magicattack1 : MonoBehaviour
 					if(D_effect ==1)
 					{
 							Enemyhealth = 0;
-								GameObject MyTextMeshdeadclone;       // Make a static copy of the text
-								MyTextMeshdeadclone = Instantiate (MyTextMeshdead, Enemy.position, Enemy.rotation) as GameObject;        // This instantiates the text so it appears above the NPC  also can instantiate (NinjaText, tform.position, tform.rotation);								
+								Instantiate (MyTextMeshdead, Enemy.position, Enemy.rotation);
 								soundcontrol.letplaysound8 = true;
 					}
 			}
@@ -456,11 +452,9 @@ public class Enemy_walk_magicattack1 : MonoBehaviour
 						Enemyhealth -= getdamage;
 						damagetext.nhitdamageshownew = getdamage;
 						damagetext.nhit = true;
-                       	   GameObject MyTextMeshclone;       // Make a static copy of the text
-                       	   MyTextMeshclone = Instantiate (MyTextMesh, Enemy.position, Enemy.rotation) as GameObject;        // This instantiates the text so it appears above the NPC  also can instantiate (NinjaText, tform.position, tform.rotation);								
+                       	   Instantiate (MyTextMesh, Enemy.position, Enemy.rotation);
 
-						GameObject TextMeshback;
-						TextMeshback = Instantiate (MyTextMeshback, Enemy.position, Enemy.rotation) as GameObject;      // This instantiates the text so it appears above the NPC  also can instantiate (NinjaText, tform.position, tform.rotation);
+						Instantiate (MyTextMeshback, Enemy.position, Enemy.rotation);
 							soundcontrol.letplaysound8 = true;
 					}
 			}
@@ -476,8 +470,7 @@ public class Enemy_walk_magicattack1 : MonoBehaviour
 //////////////add attack action
 				Slidercontrol.hasredattack = true;
 				Slidercontrol_blue.hasblueattack = true;
-				GameObject MyTextMeshmagicclone;       // Make a static copy of the text
-				MyTextMeshmagicclone = Instantiate (MyTextMeshmagic, Enemy.position, Enemy.rotation) as GameObject;        // This instantiates the text so it appears above the NPC  also can instantiate (NinjaText, tform.position, tform.rotation);								
+				Instantiate (MyTextMeshmagic, Enemy.position, Enemy.rotation);
 							soundcontrol.letplaysound8 = true;
 				}
 			}
@@ -489,9 +482,8 @@ public class Enemy_walk_magicattack1 : MonoBehaviour
 				H_effect = UnityEngine.Random.Range(0,NinjaMovementScript.useH_effect);
 				if(H_effect ==1)
 				{
-					GameObject fireballclone = Instantiate(fireballeffect, Enemy.position, Enemy.rotation) as GameObject;
-					GameObject MyTextMeshfireclone;       // Make a static copy of the text
-					MyTextMeshfireclone = Instantiate (MyTextMeshfire, Enemy.position, Enemy.rotation) as GameObject;        // This instantiates the text so it appears above the NPC  also can instantiate (NinjaText, tform.position, tform.rotation);						
+					Instantiate(fireballeffect, Enemy.position, Enemy.rotation);
+					Instantiate (MyTextMeshfire, Enemy.position, Enemy.rotation);
 						soundcontrol.letplaysound8 = true;
 				}
 			}
@@ -511,8 +503,7 @@ public class Enemy_walk_magicattack1 : MonoBehaviour
 				damagetext_Red.red1damageshownew = red1damage;
 				damagetext_Red.red1 = true;
 				Enemyhealth -= red1damage;
-				GameObject MyTextMeshRedclone;       // Make a static copy of the text
-				MyTextMeshRedclone = Instantiate (MyTextMeshRed, Enemy.position, Enemy.rotation) as GameObject;        // This instantiates the text so it appears above the NPC  also can instantiate (NinjaText, tform.position, tform.rotation);								
+				Instantiate (MyTextMeshRed, Enemy.position, Enemy.rotation);
             StartCoroutine ("settonor1");
       	}
 	}
@@ -533,8 +524,7 @@ public class Enemy_walk_magicattack1 : MonoBehaviour
 				damagetext_Red.red2damageshownew = red2damage;
 				damagetext_Red.red2 = true;
 				Enemyhealth -= red2damage;
-				GameObject MyTextMeshRedclone;       // Make a static copy of the text
-				MyTextMeshRedclone = Instantiate (MyTextMeshRed, Enemy.position, Enemy.rotation) as GameObject;        // This instantiates the text so it appears above the NPC  also can instantiate (NinjaText, tform.position, tform.rotation);								
+				Instantiate (MyTextMeshRed, Enemy.position, Enemy.rotation);
             StartCoroutine ("settonor2");
       }
 	}
@@ -555,8 +545,7 @@ public class Enemy_walk_magicattack1 : MonoBehaviour
 				damagetext_Red.red3damageshownew = red3damage;
 				damagetext_Red.red3 = true;
 				Enemyhealth -= red3damage;
-				GameObject MyTextMeshRedclone;       // Make a static copy of the text
-				MyTextMeshRedclone = Instantiate (MyTextMeshRed, Enemy.position, Enemy.rotation) as GameObject;        // This instantiates the text so it appears above the NPC  also can instantiate (NinjaText, tform.position, tform.rotation);								
+				Instantiate (MyTextMeshRed, Enemy.position, Enemy.rotation);
             StartCoroutine ("settonor3");
 		}
 	}
@@ -569,15 +558,13 @@ public class Enemy_walk_magicattack1 : MonoBehaviour
 			iTween.ShakePosition(gameObject, iTween.Hash("ignoretimescale",true,"amount",new Vector3(0.1f,0.1f,0.1f), "time",0.2f));					
             iTween.ColorTo(MySpriteOBJ,new Color(1f,0f,0f,0.7f),0.05f);
             StartCoroutine("colorton");
-				GameObject attackeffectclone;
-				attackeffectclone = Instantiate (attackeffect, Enemy.position, Enemy.rotation) as GameObject;
+				Instantiate (attackeffect, Enemy.position, Enemy.rotation);
 				jumpattackdamageshow = jumpattackdamage;			
 				jumpattackdamageshow += UnityEngine.Random.Range(0, 50);
 				damagetext_blue.jumpattackdamageshownew = jumpattackdamageshow;
 				damagetext_blue.jumpattack = true;
 				Enemyhealth -= jumpattackdamageshow;
-				GameObject MyTextMeshBlueclone;       // Make a static copy of the text
-				MyTextMeshBlueclone = Instantiate (MyTextMeshBlue, Enemy.position, Enemy.rotation) as GameObject;        // This instantiates the text so it appears above the NPC  also can instantiate (NinjaText, tform.position, tform.rotation);								
+				Instantiate (MyTextMeshBlue, Enemy.position, Enemy.rotation);
 		}
 		
 		public void blueskilleffectn1(float blue1damage)
@@ -594,8 +581,7 @@ public class Enemy_walk_magicattack1 : MonoBehaviour
 				damagetext_blue.blue1damageshownew = blue1damage;
 				damagetext_blue.blue1 = true;
 				Enemyhealth -= blue1damage;
-				GameObject MyTextMeshBlueclone;       // Make a static copy of the text
-				MyTextMeshBlueclone = Instantiate (MyTextMeshBlue, Enemy.position, Enemy.rotation) as GameObject;        // This instantiates the text so it appears above the NPC  also can instantiate (NinjaText, tform.position, tform.rotation);								
+				Instantiate (MyTextMeshBlue, Enemy.position, Enemy.rotation);
             	StartCoroutine ("settonor1");
       		}
 		}
@@ -614,8 +600,7 @@ public class Enemy_walk_magicattack1 : MonoBehaviour
 				damagetext_blue.blue2damageshownew = blue2damage;
 				damagetext_blue.blue2 = true;
 				Enemyhealth -= blue2damage;
-				GameObject MyTextMeshBlueclone;       // Make a static copy of the text
-				MyTextMeshBlueclone = Instantiate (MyTextMeshBlue, Enemy.position, Enemy.rotation) as GameObject;        // This instantiates the text so it appears above the NPC  also can instantiate (NinjaText, tform.position, tform.rotation);								
+				Instantiate (MyTextMeshBlue, Enemy.position, Enemy.rotation);
             	StartCoroutine ("settonor2");
       		}
 		}
@@ -635,8 +620,7 @@ public class Enemy_walk_magicattack1 : MonoBehaviour
 				damagetext_blue.blue3damageshownew = blue3damage;
 				damagetext_blue.blue3 = true;
 				Enemyhealth -= blue3damage;
-				GameObject MyTextMeshBlueclone;       // Make a static copy of the text
-				MyTextMeshBlueclone = Instantiate (MyTextMeshBlue, Enemy.position, Enemy.rotation) as GameObject;        // This instantiates the text so it appears above the NPC  also can instantiate (NinjaText, tform.position, tform.rotation);								
+				Instantiate (MyTextMeshBlue, Enemy.position, Enemy.rotation);
             	StartCoroutine ("settonor3");
       		}
 		}
@@ -685,8 +669,7 @@ public class Enemy_walk_magicattack1 : MonoBehaviour
 				damagetext.nhitdamageshownew = jumpdamage;
 				damagetext.nhit = true;
 				Enemyhealth -= jumpdamage;
-			GameObject MyTextMeshclone;       // Make a static copy of the text
-			MyTextMeshclone = Instantiate (MyTextMesh, Enemy.position, Enemy.rotation) as GameObject;        // This instantiates the text so it appears above the NPC  also can instantiate (NinjaText, tform.position, tform.rotation);								
+			Instantiate (MyTextMesh, Enemy.position, Enemy.rotation);
       	}
 	}
 		
@@ -726,8 +709,7 @@ public class Enemy_walk_magicattack1 : MonoBehaviour
 			damagetext.nhitdamageshownew = getdamage;
 			damagetext.nhit = true;
 			Enemyhealth -= getdamage;
-			GameObject MyTextMeshclone;       // Make a static copy of the text
-			MyTextMeshclone = Instantiate (MyTextMesh, Enemy.position, Enemy.rotation) as GameObject;        // This instantiates the text so it appears above the NPC  also can instantiate (NinjaText, tform.position, tform.rotation);								
+			Instantiate (MyTextMesh, Enemy.position, Enemy.rotation);
             speed = 0.2f;
 			Bpower();
 			Dpower();			
@@ -780,13 +762,13 @@ public class Enemy_walk_magicattack1 : MonoBehaviour
 				{//right
 					if(skillorattack > 6)
 					{
-						GameObject bowskillclone = Instantiate(bowskill, Enemy.position, Enemy.rotation) as GameObject;
+						Instantiate(bowskill, Enemy.position, Enemy.rotation);
 						AnimatorController.Play("skill");
 						StartCoroutine("shootagain");
 					}
 					else
 					{
-						GameObject bowclone = Instantiate(bow, Enemy.position, Enemy.rotation) as GameObject;
+						Instantiate(bow, Enemy.position, Enemy.rotation);
 						StartCoroutine("shootagain");
 					}
 				}
@@ -794,13 +776,13 @@ public class Enemy_walk_magicattack1 : MonoBehaviour
 				{//left
 					if(skillorattack > 6)
 					{
-						GameObject bowskillclone = Instantiate(bowskill, Enemy.position, Enemy.rotation) as GameObject;
+						Instantiate(bowskill, Enemy.position, Enemy.rotation);
 						AnimatorController.Play("skill");
 						StartCoroutine("shootagain");
 					}
 					else
 					{
-						GameObject bowclone = Instantiate(bow, Enemy.position, Enemy.rotation) as GameObject;
+						Instantiate(bow, Enemy.position, Enemy.rotation);
 						StartCoroutine("shootagain");
 					}
 				}
