@@ -136,11 +136,7 @@ public class heroskill : MonoBehaviour
         {
             if (redskill1lv >= 6 && goldorgem == "gem")
             {
-                int a = wepon_clickuplv.gem;
-                a -= redskill1lvgem;
-                
-                
-                if (a >= 0)
+                if (wepon_clickuplv.gem >= redskill1lvgem)
                 {
                     wepon_clickuplv.gem -= redskill1lvgem;
                     PlayerPrefs.SetInt("gem", wepon_clickuplv.gem);
@@ -169,10 +165,7 @@ public class heroskill : MonoBehaviour
             {
                 if(goldorgem == "gold")
                 {
-                    int a = wepon_clickuplv.goldandmoney;
-                    a -= redskill1lvmoney;
-
-                    if (a >= 0)
+                    if (wepon_clickuplv.goldandmoney >= redskill1lvmoney)
                     {
 
                         wepon_clickuplv.goldandmoney -= redskill1lvmoney;
@@ -199,11 +192,7 @@ public class heroskill : MonoBehaviour
 
                 if(goldorgem == "gem")
                 {
-                    int a = wepon_clickuplv.gem;
-                    a -= redskill1lvgem;
-
-
-                    if (a >= 0)
+                    if (wepon_clickuplv.gem >= redskill1lvgem)
                     {
                         wepon_clickuplv.gem -= redskill1lvgem;
                         PlayerPrefs.SetInt("gem", wepon_clickuplv.gem);
@@ -234,11 +223,7 @@ public class heroskill : MonoBehaviour
         {
             if (redskill2lv >= 6 && goldorgem == "gem")
             {
-                int a = wepon_clickuplv.gem;
-                a -= redskill2lvgem;
-         
-
-                if (a >= 0)
+                if (wepon_clickuplv.gem >= redskill2lvgem)
                 {
                     wepon_clickuplv.gem -= redskill2lvgem;
                     PlayerPrefs.SetInt("gem", wepon_clickuplv.gem);
@@ -267,11 +252,7 @@ public class heroskill : MonoBehaviour
             {
                 if(goldorgem == "gold")
                 {
-                    int a = wepon_clickuplv.goldandmoney;
-                    a -= redskill2lvmoney;
-                  
-
-                    if (a >= 0)
+                    if (wepon_clickuplv.goldandmoney >= redskill2lvmoney)
                     {
 
                         wepon_clickuplv.goldandmoney -= redskill2lvmoney;
@@ -299,11 +280,7 @@ public class heroskill : MonoBehaviour
 
                 if(goldorgem == "gem")
                 {
-                    int a = wepon_clickuplv.gem;
-                    a -= redskill2lvgem;
-                   
-
-                    if (a >= 0)
+                    if (wepon_clickuplv.gem >= redskill2lvgem)
                     {
                         wepon_clickuplv.gem -= redskill2lvgem;
                         PlayerPrefs.SetInt("gem", wepon_clickuplv.gem);
@@ -335,11 +312,7 @@ public class heroskill : MonoBehaviour
 
             if (redskill3lv >= 6 && goldorgem == "gem")
             {
-                int a = wepon_clickuplv.gem;
-                a -= redskill3lvgem;
-               
-
-                if (a >= 0)
+                if (wepon_clickuplv.gem >= redskill3lvgem)
                 {
 
                     wepon_clickuplv.gem -= redskill3lvgem;
@@ -365,11 +338,7 @@ public class heroskill : MonoBehaviour
             {
                 if(goldorgem == "gold")
                 {
-                    int a = wepon_clickuplv.goldandmoney;
-                    a -= redskill3lvmoney;
-               
-
-                    if (a >= 0)
+                    if (wepon_clickuplv.goldandmoney >= redskill3lvmoney)
                     {
 
                         wepon_clickuplv.goldandmoney -= redskill3lvmoney;
@@ -394,11 +363,7 @@ public class heroskill : MonoBehaviour
 
                 if(goldorgem == "gem")
                 {
-                    int a = wepon_clickuplv.gem;
-                    a -= redskill3lvgem;
-                 
-
-                    if (a >= 0)
+                    if (wepon_clickuplv.gem >= redskill3lvgem)
                     {
                         wepon_clickuplv.gem -= redskill3lvgem;
                         PlayerPrefs.SetInt("gem", wepon_clickuplv.gem);
@@ -428,11 +393,7 @@ public class heroskill : MonoBehaviour
 
             if (blueskill1lv >= 6 && goldorgem == "gem")
             {
-                int a = wepon_clickuplv.gem;
-                a -= blueskill1lvgem;
-       
-
-                if (a >= 0)
+                if (wepon_clickuplv.gem >= blueskill1lvgem)
                 {
 
                     wepon_clickuplv.gem -= blueskill1lvgem;
@@ -462,11 +423,7 @@ public class heroskill : MonoBehaviour
 
                 if(goldorgem == "gold")
                 {
-                    int a = wepon_clickuplv.goldandmoney;
-                    a -= blueskill1lvmoney;
-                  
-
-                    if (a >= 0)
+                    if (wepon_clickuplv.goldandmoney >= blueskill1lvmoney)
                     {
 
                         wepon_clickuplv.goldandmoney -= blueskill1lvmoney;
@@ -493,11 +450,7 @@ public class heroskill : MonoBehaviour
 
                 if(goldorgem == "gem")
                 {
-                    int a = wepon_clickuplv.gem;
-                    a -= blueskill1lvgem;
-                  
-
-                    if (a >= 0)
+                    if (wepon_clickuplv.gem >= blueskill1lvgem)
                     {
                         wepon_clickuplv.gem -= blueskill1lvgem;
                         PlayerPrefs.SetInt("gem", wepon_clickuplv.gem);
@@ -529,11 +482,7 @@ public class heroskill : MonoBehaviour
 
             if (blueskill2lv >= 6 && goldorgem == "gem")
             {
-                int a = wepon_clickuplv.gem;
-                a -= blueskill2lvgem;
-              
-
-                if (a >= 0)
+                if (wepon_clickuplv.gem >= blueskill2lvgem)
                 {
                     wepon_clickuplv.gem -= blueskill2lvgem;
                     PlayerPrefs.SetInt("gem", wepon_clickuplv.gem);
@@ -563,11 +512,7 @@ public class heroskill : MonoBehaviour
 
                 if(goldorgem == "gold")
                 {
-                    int a = wepon_clickuplv.goldandmoney;
-                    a -= blueskill2lvmoney;
-                    
-
-                    if (a >= 0)
+                    if (wepon_clickuplv.goldandmoney >= blueskill2lvmoney)
                     {
 
                         wepon_clickuplv.goldandmoney -= blueskill2lvmoney;
@@ -595,11 +540,7 @@ public class heroskill : MonoBehaviour
 
                 if(goldorgem == "gem")
                 {
-                    int a = wepon_clickuplv.gem;
-                    a -= blueskill2lvgem;
-                  
-
-                    if (a >= 0)
+                    if (wepon_clickuplv.gem >= blueskill2lvgem)
                     {
                         wepon_clickuplv.gem -= blueskill2lvgem;
                         PlayerPrefs.SetInt("gem", wepon_clickuplv.gem);
@@ -631,11 +572,7 @@ public class heroskill : MonoBehaviour
 
             if (blueskill3lv >= 6 && goldorgem == "gem")
             {
-                int a = wepon_clickuplv.gem;
-                a -= blueskill3lvgem;
-              
-
-                if (a >= 0)
+                if (wepon_clickuplv.gem >= blueskill3lvgem)
                 {
 
                     wepon_clickuplv.gem -= blueskill3lvgem;
@@ -665,11 +602,7 @@ public class heroskill : MonoBehaviour
             {
                 if(goldorgem == "gold")
                 {
-                    int a = wepon_clickuplv.goldandmoney;
-                    a -= blueskill3lvmoney;
-                   
-
-                    if (a >= 0)
+                    if (wepon_clickuplv.goldandmoney >= blueskill3lvmoney)
                     {
 
                         wepon_clickuplv.goldandmoney -= blueskill3lvmoney;
@@ -697,11 +630,7 @@ public class heroskill : MonoBehaviour
                 }
                 if(goldorgem == "gem")
                 {
-                    int a = wepon_clickuplv.gem;
-                    a -= blueskill3lvgem;
-                
-
-                    if (a >= 0)
+                    if (wepon_clickuplv.gem >= blueskill3lvgem)
                     {
                         wepon_clickuplv.gem -= blueskill3lvgem;
                         PlayerPrefs.SetInt("gem", wepon_clickuplv.gem);
