@@ -570,18 +570,18 @@ IEnumerator Cslow() {
 	{
 		if(Enemyhealth > 0)
 		{
-			int a = UnityEngine.Random.Range(0, 3);
-			if(a == 0)
+			int soundtype = UnityEngine.Random.Range(0, 3);
+			if(soundtype == 0)
 			{
 			WarAudio.clip = stings[1];
 			WarAudio.Play();
 			}
-			if(a == 1)
+			if(soundtype == 1)
 			{
 			WarAudio.clip = stings[3];
 			WarAudio.Play();
 			}
-			if(a == 2)
+			if(soundtype == 2)
 			{
 			WarAudio.clip = stings[4];
 			WarAudio.Play();
