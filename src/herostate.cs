@@ -318,7 +318,6 @@ public class herostate : MonoBehaviour
         showhelp += tempshowhelp;
         PlayerPrefs.SetFloat("showhelp", showhelp);
 
-        addpoint = addpoint;
         PlayerPrefs.SetInt("addpoint", addpoint);
         temphp = 0;
         tempredm = 0;
