@@ -12,7 +12,7 @@ public class boxchangecolour : MonoBehaviour {
 	}
 	
 	void OnTriggerEnter2D (Collider2D other){
-		SpriteRenderer bsr = (SpriteRenderer) gameObject.GetComponent("SpriteRenderer");
+		SpriteRenderer bsr = GetComponent<SpriteRenderer>();
 		if (other.tag =="Player" && bsr.sprite == notpressed) {
 			WarAudio.clip = thiswarsound;
 			WarAudio.Play();

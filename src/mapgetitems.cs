@@ -27,26 +27,26 @@ public class mapgetitems : MonoBehaviour {
             //東西掉不掉落
             if (settheitem >= 0 && settheitem <= 50)
             {
-                Object itemgetfromfruit = Instantiate(hasitem, thisisitem.position, thisisitem.rotation);
+                Instantiate(hasitem, thisisitem.position, thisisitem.rotation);
             }
             if (settheitem >= 51 && settheitem <= 100)
             {
-                Object itemgetfromfruit = Instantiate(hasitem, thisisitem.position, thisisitem.rotation);
+                Instantiate(hasitem, thisisitem.position, thisisitem.rotation);
             }
             if (settheitem >= 101 && settheitem <= 150)
             {
-                Object itemgetfromfruit = Instantiate(thisisgem, thisisitem.position, thisisitem.rotation);
+                Instantiate(thisisgem, thisisitem.position, thisisitem.rotation);
             }
 
             if (settheitem >= 151 && settheitem <= 200)
             {
-                Object itemgetfromfruit = Instantiate(thisisgold, thisisitem.position, thisisitem.rotation);
+                Instantiate(thisisgold, thisisitem.position, thisisitem.rotation);
             }
             if (settheitem >= 201 && settheitem <= 250)
             {
-                Object itemgetfromfruit = Instantiate(thisisgem, thisisitem.position, thisisitem.rotation);
+                Instantiate(thisisgem, thisisitem.position, thisisitem.rotation);
             }
-            Object breakitem = Instantiate(showbroken, thisisitem.position, thisisitem.rotation);
+            Instantiate(showbroken, thisisitem.position, thisisitem.rotation);
             Destroy(this.gameObject);
         }
 
