@@ -182,7 +182,7 @@ if (herostate.herolv >= 21 && isthisboos == 1)
 		thisgold = thisgold + thisgoldplus;
 	}
 	void Start () {
-		PlayerScript = GameObject.FindGameObjectWithTag("Player").GetComponent("NinjaMovementScript") as NinjaMovementScript;
+		PlayerScript = GameObject.FindGameObjectWithTag("Player").GetComponent<NinjaMovementScript>();
 		InvokeRepeating("CheckPlayerDistance", 0.5f, 0.5f);
 		InvokeRepeating("CheckPlayerAttack", 0.5f, 0.5f);
 		InvokeRepeating("CheckEnemystop", 0.2f, 0.2f);
