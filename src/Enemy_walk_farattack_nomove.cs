@@ -247,7 +247,6 @@ public class Enemy_walk_farattack_nomove : MonoBehaviour
 
 		if (EnemyAwake && !EnemyDead)
 		{
-			var fixedSpeed = speed * Time.deltaTime;
 			if (MySpriteOBJ.transform.localScale.x > 0)
 			{
 				if (transform.position.x > PlayerScript.transform.position.x)
@@ -568,14 +567,14 @@ public void redskilleffectn1(float red1damage){
 	}
 	public void gethit(float hitdamage){
 		if (Enemyhealth>0){
-			int wa= UnityEngine.Random.Range (0,3);
-			if (wa==0){
+			int soundtype = UnityEngine.Random.Range (0,3);
+			if (soundtype==0){
 				WarAudio.clip = stings[1];
 				WarAudio.Play ();}
-			if (wa==1){
+			if (soundtype==1){
 				WarAudio.clip = stings[3];
 				WarAudio.Play ();}
-			if (wa==2){
+			if (soundtype==2){
 				WarAudio.clip = stings[4];
 				WarAudio.Play ();}
 			AnimatorController.Play("hit");

@@ -280,8 +280,6 @@ public class Enemy_walk_magicattack_nomove : MonoBehaviour{
 		GetComponent<Rigidbody2D>().velocity = Vector2.zero;
 		//If the Enemy is awake and not dead, execute the following
 		if(EnemyAwake && !EnemyDead){
-			//This float stores a speed value that is equal to the speed of the enemy multiplied by the change in time
-			float Movement = speed * Time.deltaTime;
 			
 			//If the Enemy is facing right
 			if(MySpriteOBJ.transform.localScale.x > 0){

@@ -279,7 +279,6 @@ public class Enemy_walk_nomove : MonoBehaviour
 		
 		if(EnemyAwake && !EnemyDead)
 		{
-			float step = speed * Time.deltaTime;
 			
 			//Flip the sprite if it needs flipping, so it faces the player.
 			if(MySpriteOBJ.transform.localScale.x > 0 )//if thw sprite is facing right
