@@ -52,7 +52,6 @@ private bool EnemyDead;
 public Animator AnimatorController;
 public GameObject MySpriteOBJ;
 Vector3 MySpriteOriginalScale;
-private bool faceright;
 public ParticleSystem ParticleTrail;
 public AudioSource EnemyDiesAudio;
 public static float getdamage = 10.0f;
@@ -233,7 +232,6 @@ if (herostate.herolv >= 21 && isthisboos == 1)
 					if(transform.position.x > PlayerScript.transform.position.x)
 					{
 						MySpriteOBJ.transform.localScale = new Vector3(-MySpriteOriginalScale.x, MySpriteOBJ.transform.localScale.y, 1);
-						faceright = false;
 					}
 				}
 				if(MySpriteOBJ.transform.localScale.x < 0)
@@ -241,7 +239,6 @@ if (herostate.herolv >= 21 && isthisboos == 1)
 					if(transform.position.x < PlayerScript.transform.position.x)
 					{
 						MySpriteOBJ.transform.localScale = new Vector3(MySpriteOriginalScale.x, MySpriteOBJ.transform.localScale.y, 1);
-						faceright = true;
 					}
 				}
 			}
