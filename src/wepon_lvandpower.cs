@@ -164,11 +164,6 @@ public class wepon_lvandpower : MonoBehaviour {
 		}
 		if(wepon_select.active5)
 		{
-			attackzone.basicattackplus = 1.2f;
-			PlayerPrefs.SetFloat("basicattackplussave",attackzone.basicattackplus);
-		}
-		if(wepon_select.active5)
-		{
 			attackzone.basicattackplus = 2.0736f;
 			PlayerPrefs.SetFloat("basicattackplussave",attackzone.basicattackplus);
 		}
@@ -336,7 +331,6 @@ public class wepon_lvandpower : MonoBehaviour {
 	{
 		LVINFO.text = "級數: " + lv4bb;
 		LVATK.text = "攻擊力: " + atklv4bb;
-		LVSP.text = "增幅攻擊力: " + splv4bb + "%";
 		LVSP.text = "增幅攻擊力: " + attackzone.basicattackADD_I3.ToString("0.00") + "倍";
 	}
 ////////5
